@@ -1,0 +1,24 @@
+using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
+using SyleVel.LorsaRio.Shared.Client.Models;
+
+namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.History;
+
+public class HistoricPaymentModel : IFromBusinessEntity<PaymentHistoryInfo, HistoricPaymentModel>
+{
+    public decimal Amount { get; set; }
+    public string Method { get; set; } = null!;
+    public string? Last4Digits { get; set; }
+    public DateTime Date { get; set; }
+    public string PolicyType { get; set; } = null!;
+
+    public static HistoricPaymentModel FromBusinessEntity(PaymentHistoryInfo entity)
+    {
+        return new HistoricPaymentModel
+        {
+            Amount = entity.PaymentAmount,
+            Date = entity.PaymentDate!.Value,
+            Method = entity.PaymentMethod!,
+            PolicyType = entity.PolicyType!
+        };
+    }
+}

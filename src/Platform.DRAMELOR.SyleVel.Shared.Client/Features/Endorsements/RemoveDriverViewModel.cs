@@ -1,0 +1,63 @@
+using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request;
+using SyleVel.LorsaRio.Shared.Client.Core.Models;
+using SyleVel.LorsaRio.Shared.Client.Core.Services;
+using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
+using SyleVel.LorsaRio.Shared.Client.Features.AppUtility;
+using SyleVel.LorsaRio.Shared.Client.Features.Lookup;
+using SyleVel.LorsaRio.Shared.Client.Features.Validation;
+using System.Collections.ObjectModel;
+using System.Threading.Tasks;
+
+namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
+{
+    public class RemoveDriverViewModel : EndorsementViewModel
+    {
+        public RemoveDriverViewModel(StateManagerContainer stateManagerContainer, ILookupService lookupService, IServiceOrchestrator serviceOrchestrator,
+            IValidationService validationService, IEndorsementService endorsementService, IApplicationUtilityService appUtilityService) :
+            base(stateManagerContainer, lookupService, serviceOrchestrator, validationService, endorsementService, appUtilityService)
+        {
+
+        }
+
+        public override async Task InitializeAsync()
+        {
+            await base.InitializeAsync();
+        }
+
+        public async Task<bool> SubmitAsync()
+        {
+            if (IsBusy)
+            {
+                return false;
+            }
+
+            IsBusy = true;
+
+            await SaveStateAsync();
+
+            foreach (var d in RequestModel.RemoveDriverRequestModel.Drivers)
+            {
+                if (d.UnitNumber.HasValue)
+                {
+                    var spRequest = new RemoveDriverBundleRequest()
+                    {
+                        BundleKey = RequestModel.BundleKey,
+                        QuoteNumber = RequestModel.QuoteNumber.Value,
+                        DriverNumber = d.UnitNumber.Value
+                    };
+
+                    var response = await _endorsementService.RemoveDriverAsync(spRequest);
+
+                    if (!response.Successful)
+                    {
+                        IsBusy = false;
+                        Messages = new ObservableCollection<string>(response.Messages);
+                        return false;
+                    }
+                }
+            }
+
+            return true;
+        }
+    }
+}

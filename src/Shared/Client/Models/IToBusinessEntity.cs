@@ -1,0 +1,6 @@
+namespace SyleVel.LorsaRio.Shared.Client.Models;
+
+public interface IToBusinessEntity<T>
+{
+    T ToBusinessEntity();
+}

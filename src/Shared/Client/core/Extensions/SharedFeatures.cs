@@ -1,0 +1,16 @@
+using SyleVel.LorsaRio.Shared.Client.Core.Models;
+using SyleVel.Standard.Models.DotNetPlatform.Features;
+
+namespace SyleVel.LorsaRio.Shared.Client.Core
+{
+
+    public static class SharedFeatures
+    {
+        public const string RateManualRouting = "RateManualRouting";
+        public const string CompanyContactInfo = "CompanyContactInfo";
+        public const string LoginFilter = "LoginFilter";
+        public const string OptOut = "OptOut";
+    }
+
+
+}

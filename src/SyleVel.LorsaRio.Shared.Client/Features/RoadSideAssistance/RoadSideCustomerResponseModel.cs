@@ -1,0 +1,23 @@
+using SyleVel.LorsaRio.Models.BusinessEntity.RoadsideAssistance.Response;
+using SyleVel.LorsaRio.Shared.Client.Models;
+
+namespace SyleVel.LorsaRio.Shared.Client.Features.RoadSideAssistance
+{
+    public class RoadSideCustomerResponseModel : IFromBusinessEntity<CustomerResponse, RoadSideCustomerResponseModel>
+    {
+        public string RequestID { get; set; }
+        public string CallIDX { get; set; }
+        public string POPaymentIDX { get; set; }
+
+
+        public static RoadSideCustomerResponseModel FromBusinessEntity(CustomerResponse customerResponse)
+        {
+            return new RoadSideCustomerResponseModel
+            {
+                RequestID = customerResponse.RequestID,
+                CallIDX = customerResponse.CallIDX,
+                POPaymentIDX = customerResponse.POPaymentIDX
+            };
+        }
+    }
+}

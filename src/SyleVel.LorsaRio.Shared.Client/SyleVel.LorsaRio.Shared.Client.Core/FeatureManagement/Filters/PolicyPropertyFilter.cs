@@ -1,0 +1,12 @@
+using Microsoft.FeatureManagement;
+using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
+
+namespace SyleVel.LorsaRio.Shared.Client.Core.FeatureManagement.Filters;
+
+public class PolicyPropertyFilter : IContextualFeatureFilter<IPolicy>
+{
+    public Task<bool> EvaluateAsync(FeatureFilterEvaluationContext featureFilterContext, IPolicy appContext)
+    {
+        return Task.FromResult(PolicyFilter.Evaluate(appContext, featureFilterContext.Parameters));
+    }
+}

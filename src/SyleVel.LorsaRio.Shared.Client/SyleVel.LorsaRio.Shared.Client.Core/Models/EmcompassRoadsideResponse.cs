@@ -1,0 +1,6 @@
+namespace SyleVel.LorsaRio.Shared.Client.Core.Models;
+
+public class EmcompassRoadsideResponse : GenericResponse
+{
+    public string EmcompassRoadsideUrl { get; set; }
+}

@@ -413,7 +413,7 @@ public class AddVehicleRequestModel : ValidatableObject
     /// Gets or sets the lienholders.
     /// </summary>
     #pragma warning disable CS8613, CS8619
-    public Collection<(string, NameAddressInfo)>? Lienholders
+    public Collection<(string type, NameAddressInfo details)>? Lienholders
     {
         get => _Lienholders;
         set
@@ -421,7 +421,7 @@ public class AddVehicleRequestModel : ValidatableObject
             if (SetProperty(ref _Lienholders, value)) ValidateProperty(value);
         }
     }
-    private Collection<(string, NameAddressInfo)>? _Lienholders = [];
+    private Collection<(string type, NameAddressInfo details)>? _Lienholders = [];
 
     /// <summary>
     /// Gets or sets the lock fields.

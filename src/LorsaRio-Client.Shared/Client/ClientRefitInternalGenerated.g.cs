@@ -1,11 +1,6 @@
 #pragma warning disable
 namespace Refit.Implementation
 {
-    [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    [global::System.Diagnostics.DebuggerNonUserCode]
-    [global::SyleVel.LorsaRio.Shared.ClientRefitInternalGenerated.Preserve]
-    [global::System.Reflection.Obfuscation(Exclude=true)]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     static partial class Generated
     {
 

@@ -74,7 +74,7 @@ public class AutoPayService : BaseService, IAutoPayService
                 ECheckBankName = bankName!,
                 AccountType = request.CheckAccountType == "checking" ?
                     BankAccountType.Checking :
-                    BankAccountType.Saving,
+                    BankAccountType.Savings,
                 ECheckAccountHolderName = request.AccountHolderName,
                 ECheckRoutingNum = request.RoutingNumber,
                 UserId = user.EmployeeNumber,

@@ -15,7 +15,6 @@ using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Refit;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
-using SyleVel.LorsaRio.Shared.Client.Core.StateManagement.Storage.Anonymous.Interfaces;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.QuickPay;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Register;
@@ -159,7 +158,6 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection
                 .ConfigureApiClient<IEventsApi>(configuration, addUserTokenHandler, addClientProductHandler)
                 .ConfigureApiClient<IGenerateDocumentApi>(configuration, addUserTokenHandler, addClientProductHandler)
                 .ConfigureApiClient<IValidationApi>(configuration, addUserTokenHandler, addClientProductHandler)
-                .ConfigureApiClient<IEventsService>(configuration, addUserTokenHandler, addClientProductHandler)
                 .ConfigureApiClient<IMasterDataManagementAPI>(configuration, addUserTokenHandler, addClientProductHandler);
 
             var addPCIClient = configuration["ApiClient.ILorsaRioClientPCI:BaseAddress"] != null;

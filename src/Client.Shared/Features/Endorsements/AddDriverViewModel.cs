@@ -1,10 +1,8 @@
 using AutoMapper;
 using SyleVel.LorsaRio.Models.BusinessEntity.CommonLookup.Response;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request;
-using SyleVel.LorsaRio.Models.DomainObjects;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
-using SyleVel.LorsaRio.Shared.Client.Core.Helpers;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;

@@ -1,5 +1,4 @@
 using SyleVel.LorsaRio.ExternalServices.MasterDataManagement;
-using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Generic;
 using SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
@@ -511,7 +510,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.Services
                 Email = policy.ContactInformation.EmailAddress,
                 BirthDate = (DateTime)policy.ContactInformation.DateOfBirth
             };
-            GenericResponse<string> response = await _masterDataManagementService.GetPersonKeyAsync(personKeyRequest);
+            var response = await _masterDataManagementService.GetPersonKeyAsync(personKeyRequest);
 
             if (response.IsSuccessful)
             {

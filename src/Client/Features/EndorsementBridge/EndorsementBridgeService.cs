@@ -23,7 +23,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.EndorsementBridge
 
         public async Task<ValueResponse<bool>> IsPolicyEligibleForEndorsements(string policyNumber)
         {
-            var response = await this._wrap.ExAsync(async () => await this._api.IsPolicyEligibleForEndorsementsAsync(policyNumber), jsonDecodedObject: true);
+            var response = await this._wrap.ExAsync(async () => await this._api.IsPolicyEligibleForEndorsementsAsync(policyNumber));
 
             if (!this.IsValidResponse(response))
             {
@@ -63,7 +63,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.EndorsementBridge
                 IsQuoteOlnyEndorsement = request.IsQuoteOnly.Value,
                 EndorsementType = request.Type,
                 IsMasterAgent = user.Claims.HasFlag(UserClaim.InternalAgent)
-            }), jsonDecodedObject: true);
+            }));
 
             if (!this.IsValidResponse(response))
             {

@@ -8,6 +8,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.Models
         Failed = 0,
         Requested = 1,
         Running = 2,
-        Complete = 3
+        Complete = 3,
+        New = 4
     }
 }

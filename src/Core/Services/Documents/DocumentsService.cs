@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.BusinessEntity.Forms;
 using SyleVel.LorsaRio.Models.BusinessEntity.PLConfigInfo;
 using SyleVel.LorsaRio.Models.BusinessEntity.PolicyDocuments;
 using SyleVel.LorsaRio.Models.Enums;

@@ -1,4 +1,3 @@
-using Common.Utilities.Extensions;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.FeatureManagement;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account;
@@ -6,9 +5,7 @@ using SyleVel.LorsaRio.Models.BusinessEntity.Account.Request;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account.Response;
 using SyleVel.LorsaRio.Models.BusinessEntity.AppUtility;
 using SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response;
-using SyleVel.LorsaRio.Models.BusinessEntity.Lookup.Time;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
-using SyleVel.LorsaRio.Models.BusinessEntity.Support;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
@@ -16,12 +13,7 @@ using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.QuickPay;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.AppUtility;
-using SyleVel.LorsaRio.Shared.Client.Features.Policy.OtherPolicy;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Type;
-using SyleVel.LorsaRio.Shared.Client.Features.Sale;
-using SyleVel.LorsaRio.Shared.Client.Features.Support;
-using SyleVel.LorsaRio.Shared.Client.Features.Team;
-using SyleVel.LorsaRio.Shared.Client.Features.Time;
 using SyleVel.RefitClient.Identity.ClientCredentials;
 using System;
 using System.Linq;
@@ -47,7 +39,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
             var apiResponse = await _wrap.ExAsync(async () =>
             {
                 return await _accountApi.LoginAsync(request.ToBusinessEntity());
-            }, true, logMethodName: "LoginUserAsync");
+            }, true, callerName: "LoginUserAsync");
 
             //validate response
             if (IsValidResponse(apiResponse) == false)
@@ -64,7 +56,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
             var apiResponse = await _wrap.ExAsync(async () =>
             {
                 return await _accountApi.LoginQuickPayAsync(request.ToBusinessEntity());
-            }, logMethodName: "LoginQuickPayAsync");
+            }, callerName: "LoginQuickPayAsync");
 
             //validate response
             if (IsValidResponse(apiResponse) == false)
@@ -83,7 +75,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
             var apiResponse = await _wrap.ExAsync(async () =>
             {
                 return await _accountApi.LoginQuickDocsAsync(request.ToBusinessEntity());
-            }, logMethodName: "LoginQuickDocsAsync");
+            }, callerName: "LoginQuickDocsAsync");
 
             //validate response
             if (IsValidResponse(apiResponse) == false)
@@ -102,7 +94,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
             var apiResponse = await _wrap.ExAsync(async () =>
             {
                 return await _accountApi.LoginSSOAsync(request);
-            }, logMethodName: "SingleSignOnAsync");
+            }, callerName: "SingleSignOnAsync");
 
             if (IsValidResponse(apiResponse) && apiResponse.Content.Successful)
             {
@@ -117,7 +109,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
             var apiResponse = await _wrap.ExAsync(async () =>
             {
                 return await _accountApi.LoginSSOQuickPayAsync(request);
-            }, logMethodName: "SingleSignOnQuickPayAsync");
+            }, callerName: "SingleSignOnQuickPayAsync");
 
             if (IsValidResponse(apiResponse) && apiResponse.Content.Successful)
             {
@@ -132,7 +124,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
             var apiResponse = await _wrap.ExAsync(async () =>
             {
                 return await _accountApi.LoginAsInsuredAsync(request);
-            }, logMethodName: "LoginAsInsuredAsync");
+            }, callerName: "LoginAsInsuredAsync");
 
             if (IsValidResponse(apiResponse) == false)
             {
@@ -230,7 +222,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
             var apiResponse = await _wrap.ExAsync(async () =>
             {
                 return await _accountApi.GetDirectAutoLoginUrlAsync(request);
-            }, true, logMethodName: "GetDirectAutoLoginUrlAsync");
+            }, true, callerName: "GetDirectAutoLoginUrlAsync");
 
             //validate response
             if (IsValidResponse(apiResponse) == false)

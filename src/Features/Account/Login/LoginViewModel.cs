@@ -1,5 +1,3 @@
-using Common.Utilities.Extensions;
-using Common.Utilities.LogService;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.FeatureManagement;
 using SyleVel.LorsaRio.Models.BusinessEntity.AppUtility;
@@ -11,7 +9,6 @@ using SyleVel.LorsaRio.Shared.Client.Core.ViewModels;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.AppUtility;
 using SyleVel.LorsaRio.Shared.Client.Features.Lookup;
-using SyleVel.LorsaRio.Shared.Client.Features.Policy.OtherPolicy;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Type;
 using System;

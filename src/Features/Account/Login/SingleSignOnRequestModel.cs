@@ -1,5 +1,4 @@
 using System;
-using Common.Utilities.LogService;
 using SyleVel.LorsaRio.Shared.Client.Core.ViewModels;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using Microsoft.Extensions.DependencyInjection;

@@ -5,7 +5,6 @@ using SyleVel.LorsaRio.Models.BusinessEntity.Account;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;
-using SyleVel.LorsaRio.Shared.Client.Core.Extensions;
 using SyleVel.LorsaRio.Shared.Client.Models;
 using SyleVel.LorsaRio.Shared.Client.Resources;
 

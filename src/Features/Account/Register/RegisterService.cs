@@ -23,7 +23,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
 
             if (!IsValidResponse(response))
             {
-                return GenericFailureResponse();
+                return GenericFailureResponse<GenericResponse>();
             }
 
             return new GenericResponse
@@ -39,7 +39,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
 
             if (!IsValidResponse(response))
             {
-                return GenericFailureResponse();
+                return GenericFailureResponse<GenericResponse>();
             }
 
             return new GenericResponse

@@ -12,13 +12,6 @@ using SyleVel.LorsaRio.Shared.Client.Core;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register;
 
-public interface IRegisterViewModel : IBaseViewModel
-{
-    RegisterRequestModel RequestModel { get; set; }
-    Task<bool> ValidateRegistrationInfoAsync(string appName = "", bool allowAlternateBrand = false);
-    Task<bool> RegisterUserAsync(string appName = "", bool allowAlternateBrand = false);
-}
-
 public class RegisterViewModel : BaseViewModel, IRegisterViewModel
 {
     protected readonly IRegisterService _registerService;

@@ -21,7 +21,7 @@ public class MasterDataManagementService : BaseService, IMasterDataManagementSer
 
     public async Task<BusinessEntity.GenericResponse<string>> GetPersonKeyAsync(ExternalEntity.PersonKeyRequest request)
     {
-        var personKeyResponse = await _wrap.ExAsync(() => _masterDataManagementAPI.GetPersonKeyAsync(request), apiName: nameof(GetPersonKeyAsync));
+        var personKeyResponse = await _wrap.ExAsync(() => _masterDataManagementAPI.GetPersonKeyAsync(request), callerName: nameof(GetPersonKeyAsync));
 
         if (!personKeyResponse.IsSuccessStatusCode)
         {

@@ -17,7 +17,7 @@ public class ReinstatementDetailsService: BaseService, IReinstatementDetailsServ
 
     public async Task<ValueResponse<ReinstatementDetailsModel>> GetReinstatementDetailsAsync(string policyNumber)
     {
-        var reinstatementDetailsResponse = await _wrap.ExAsync(() => _policyApi.GetReinstatementDetailsAsync(policyNumber), apiName: nameof(GetReinstatementDetailsAsync));
+        var reinstatementDetailsResponse = await _wrap.ExAsync(() => _policyApi.GetReinstatementDetailsAsync(policyNumber), callerName: nameof(GetReinstatementDetailsAsync));
 
         if (!IsValidResponse(reinstatementDetailsResponse))
         {

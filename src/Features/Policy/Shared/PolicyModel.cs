@@ -120,7 +120,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             set
             {
                 SetProperty(ref _subProduct, value);
-                RaisePropertyChanged(nameof(FriendlyType));
+                RaisePropertyChanged(nameof(IPolicy.FriendlyType));
             }
         }
 
@@ -166,8 +166,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             set
             {
                 SetProperty(ref _type, value);
-                RaisePropertyChanged(nameof(FriendlyType));
-                RaisePropertyChanged(nameof(NPSType));
+                RaisePropertyChanged(nameof(IPolicy.FriendlyType));
+                RaisePropertyChanged(nameof(IPolicy.NPSType));
             }
         }
 
@@ -195,7 +195,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             set
             {
                 SetProperty(ref _effectiveDate, value);
-                RaisePropertyChanged(nameof(FriendlyDateRange));
+                RaisePropertyChanged(nameof(IPolicy.FriendlyDateRange));
             }
         }
 
@@ -205,7 +205,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             set
             {
                 SetProperty(ref _expirationDate, value);
-                RaisePropertyChanged(nameof(FriendlyDateRange));
+                RaisePropertyChanged(nameof(IPolicy.FriendlyDateRange));
             }
         }
 

@@ -2,11 +2,6 @@ namespace Refit.Implementation {
     internal static partial class Generated
     {
     /// <inheritdoc />
-    [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    [global::SyleVel.LorsaRio.Shared.ClientRefitInternalGenerated.Preserve]
-    [global::System.Reflection.Obfuscation(Exclude = true)]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     private partial class SyleVelLorsaRioSharedClientCoreApiContractsIQuoteApi : global::SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IQuoteApi
     {
         /// <inheritdoc />

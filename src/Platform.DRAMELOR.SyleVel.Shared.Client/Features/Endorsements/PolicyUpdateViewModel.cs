@@ -8,7 +8,6 @@ using SyleVel.LorsaRio.Shared.Client.Features.AppUtility;
 using SyleVel.LorsaRio.Shared.Client.Features.Lookup;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Coverages;
 using SyleVel.LorsaRio.Shared.Client.Features.Validation;
-using SyleVel.LorsaRio.Shared.Client.Features.Validation.BusinessRules;
 using SyleVel.LorsaRio.Shared.Client.Resources;
 using System;
 using System.Collections.ObjectModel;

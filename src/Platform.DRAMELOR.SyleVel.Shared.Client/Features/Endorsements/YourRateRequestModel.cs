@@ -1,6 +1,5 @@
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
-using SyleVel.LorsaRio.Shared.Client.Features.Validation.BusinessRules;
 using SyleVel.LorsaRio.Shared.Client.Resources;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,4 +1,3 @@
-using SyleVel.Standard.Extensions;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;

@@ -8,8 +8,6 @@ using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Core.ViewModels;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
-using SyleVel.LorsaRio.Shared.Client.Features.Policy.QuoteInformation;
-using SyleVel.LorsaRio.Shared.Client.Features.Policy.Rating;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.UpdateEmailAddress;
 using System.Collections.ObjectModel;

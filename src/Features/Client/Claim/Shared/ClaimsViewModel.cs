@@ -1,4 +1,3 @@
-using SyleVel.Standard.Extensions;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;

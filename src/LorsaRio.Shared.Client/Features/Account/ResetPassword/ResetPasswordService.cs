@@ -22,7 +22,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
         public async Task<GenericResponse> ResetPasswordAsync(ResetPasswordRequestModel request)
         {
             var response = await _wrap.ExAsync(
-                api: async () => await _accountApi.ResetPasswordAsync(request.ToBusinessEntity()),
+                func: async () => await _accountApi.ResetPasswordAsync(request.ToBusinessEntity()),
                 callerName: nameof(ResetPasswordAsync));
 
             if (!IsValidResponse(response)) return GenericFailureResponse<GenericResponse>();
@@ -37,8 +37,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
         public async Task<ValueResponse<bool>> CheckForMultipleAccounts(string PolicyNumber)
         {
             var response = await _wrap.ExAsync(
-                api: async () => await _accountApi.HasMultipleAccounts(PolicyNumber),
-                ignoreAccessToken: true,
+                func: async () => await _accountApi.HasMultipleAccounts(PolicyNumber),
                 callerName: nameof(CheckForMultipleAccounts));
 
             if (!IsValidResponse(response)) return GenericFailureResponse<ValueResponse<bool>>();
@@ -63,8 +62,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
             };
 
             var response = await _wrap.ExAsync(
-                api: async () => await _accountApi.ValidateRegistrationInfo(_request.ToBusinessEntity()),
-                ignoreAccessToken: true,
+                func: async () => await _accountApi.ValidateRegistrationInfo(_request.ToBusinessEntity()),
                 callerName: nameof(ValidateRegistrationInfoAsync));
 
             if (!IsValidResponse(response)) return GenericFailureResponse<GenericResponse>();

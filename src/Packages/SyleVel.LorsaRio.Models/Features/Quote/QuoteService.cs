@@ -4,14 +4,8 @@ using SyleVel.LorsaRio.Models.BusinessEntity.Esignature;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments.Response;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
-using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.Messaging;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
-using SyleVel.Standard.Models.VehicleVerification.VIN.Response;
-using SyleVel.Standard.Models.VehicleVerification.VIN;
-using SyleVel.LorsaRio.Models.BusinessEntity.LookUps;
-using SyleVel.LorsaRio.Models.BusinessEntity.Offer.Response;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Coverages;
-using SyleVel.LorsaRio.Models._Shared;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.LoadQuoteData;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Rate;
@@ -23,7 +17,6 @@ using Refit;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using SyleVel.LorsaRio.Shared.Client.Features.Endorsement.Models.RewriteNonPayMovedNonMonetary;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Quote
 {

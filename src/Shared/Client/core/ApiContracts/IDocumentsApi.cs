@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.API.Rest.FileDelivery;
 using SyleVel.LorsaRio.Models.BusinessEntity.PolicyDocuments;
 using SyleVel.LorsaRio.Models.BusinessEntity.PolicyDocuments.Response;
 using Refit;

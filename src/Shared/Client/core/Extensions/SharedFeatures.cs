@@ -1,5 +1,4 @@
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
-using SyleVel.Standard.Models.DotNetPlatform.Features;
 
 namespace SyleVel.LorsaRio.Shared.Client.Core
 {

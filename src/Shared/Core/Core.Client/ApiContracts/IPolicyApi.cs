@@ -1,4 +1,3 @@
-using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Billing;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Policy;
 using SyleVel.LorsaRio.Models.BusinessEntity.Coverages;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request;

@@ -12,7 +12,6 @@ using SyleVel.LorsaRio.Shared.Client.Features.AppUtility;
 using SyleVel.LorsaRio.Shared.Client.Features.Lookup;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 using SyleVel.LorsaRio.Shared.Client.Features.Validation;
-using SyleVel.LorsaRio.Utilities.Extensions;
 
 // ReSharper disable InconsistentNaming
 

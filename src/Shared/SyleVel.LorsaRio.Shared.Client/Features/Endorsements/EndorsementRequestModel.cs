@@ -1,4 +1,5 @@
 using System;
+using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Request;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;
@@ -28,9 +29,9 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
             }
         }
 
-        private string _bundleKey;
+        private BundleKey _bundleKey;
 
-        public string BundleKey
+        public BundleKey BundleKey
         {
             get
             {

@@ -4,7 +4,6 @@ using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
 using SyleVel.LorsaRio.Models.BusinessEntity.UserProfile;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
-using SyleVel.LorsaRio.Shared.Client.Core.Constants;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;

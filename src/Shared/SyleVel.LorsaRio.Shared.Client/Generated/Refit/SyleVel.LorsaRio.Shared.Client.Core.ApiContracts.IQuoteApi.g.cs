@@ -3,11 +3,6 @@ namespace Refit.Implementation
     partial class Generated
     {
     /// <inheritdoc />
-    [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    [global::System.Diagnostics.DebuggerNonUserCode]
-    [global::SyleVel.LorsaRio.Shared.ClientRefitInternalGenerated.Preserve]
-    [global::System.Reflection.Obfuscation(Exclude=true)]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006", Justification = "Generated code.")]
     partial class SyleVelLorsaRioSharedClientCoreApiContractsIQuoteApi : global::SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IQuoteApi
     {

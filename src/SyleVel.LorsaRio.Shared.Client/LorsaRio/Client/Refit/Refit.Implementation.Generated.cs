@@ -19,11 +19,6 @@ namespace Refit.Implementation
     using global::Refit;
     
     /// <inheritdoc />
-    [ExcludeFromCodeCoverage]
-    [DebuggerNonUserCode]
-    [global::SyleVel.LorsaRio.Shared.ClientRefitInternalGenerated.Preserve]
-    [global::System.Reflection.Obfuscation(Exclude = true)]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal static partial class Generated
     {
 #pragma warning disable

@@ -1,13 +1,9 @@
 using SyleVel.LorsaRio.Shared.ClientRefitInternalGenerated;
 using SyleVel.RefitClient.Identity.ClientCredentials;
 using Refit;
-using SyleVel.LorsaRio.Models.BusinessEntity.AutoPay;
-using SyleVel.LorsaRio.Models.BusinessEntity.Partners;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Rate;
-using SyleVel.Standard.Models.BusinessEntity.General;
-using SyleVel.Standard.Models.BusinessEntity.WorkFlows;
 using SyleVel.Standard.Models.Enums;
 using SyleVel.Standard.Models.Api.ModelDefaults;
 using System;
@@ -15,11 +11,8 @@ using System.Collections.Generic;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Coverages;
 using SyleVel.LorsaRio.Models.BusinessEntity.Quote.Underwriting;
 using SyleVel.LorsaRio.Models.BusinessEntity.Esignature;
-using SyleVel.LorsaRio.Models.BusinessEntity.Emails.Responses;
-using SyleVel.LorsaRio.Models.BusinessEntity.Login;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments.Response;
-using SyleVel.LorsaRio.Models.Frontend;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
 namespace Refit.Implementation
 {
@@ -28,8 +21,6 @@ namespace Refit.Implementation
         partial class SyleVelLorsaRioSharedClientCoreApiContractsIQuoteApi : global::SyleVel.LorsaRio.Shared.Client.Core.ApiContracts.IQuoteApi
         {
             
-            public global::System.Net.Http.HttpClient Client { get; }
-            readonly IRequestBuilder requestBuilder;
 
             public global::System.Threading.Tasks.Task<ApiResponse<ValueResponse<QuoteRefer?>>> ExecuteApplicationRulesAsync(QuoteContext context, PageName pageName)
             {

@@ -1,5 +1,3 @@
-using SyleVel.LorsaRio.Shared.Client.Mappers;
-using SyleVel.LorsaRio.Shared.Client.Mappers.Implementation;
 using System.ComponentModel.DataAnnotations;
 
 namespace SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;

@@ -62,7 +62,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards.Send
                     faxNumber = request.FaxNumber,
                     faxToName = request.Attention
                 });
-            }, shouldReport: true);
+            });
 
             if (!IsValidResponse(response))
                 return GenericFailureResponse<GenericResponse>();

@@ -107,7 +107,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Paperless.Enroll
                 var updatedEmailAddress = await _stateManagerContainer.Session.GetAsync<string>(StateKey.PaperlessEmailAddressUpdatedValue);
                 response = await _householdService.EnrollPaperlessAsync(true, 
                     authenticatedUserModel.EmployeeNumber, 
-                    emailAddressBilling: true, 
+                    isESignatureSelected: true, 
                     true, 
                     DateTime.Now, 
                     "Insured",

@@ -4,9 +4,7 @@ using SyleVel.LorsaRio.Shared.Client.Core;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Methods;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.ReinstatementDetails;
-using SyleVel.LorsaRio.Shared.Client.Features.Nps;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
-using SyleVel.LorsaRio.Shared.Client.Core.Utilities;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -14,7 +12,6 @@ using SyleVel.LorsaRio.Shared.Client.Resources;
 using System.IO;
 using SyleVel.LorsaRio.Shared.Client.Features.Documents;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
-using SyleVel.LorsaRio.Shared.Client.Features.Policy.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Shared;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Schedule;
@@ -233,7 +230,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 response = await _applyPaymentService.ApplyEndorsementPaymentAsync(user, policy, PaymentState);
                 if (response.Successful)
                 {
-                    FinishEndorsementBundleRequest model = new FinishEndorsementBundleRequest(PaymentState.BundleId);
+                    FinishEndorsementBundleRequest model = new FinishEndorsementBundleRequest((BundleKey)PaymentState.BundleId);
                     await _endorsementService.FinishBundleAsync(model);
                 }
             }
@@ -291,7 +288,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
         /// </summary>
         public async Task<bool> GetEndorsementBillingSummary()
         {
-            BillingSummaryBundleRequest billingSummaryRequest = new BillingSummaryBundleRequest(PaymentState.BundleId);
+            BillingSummaryBundleRequest billingSummaryRequest = new BillingSummaryBundleRequest((BundleKey)PaymentState.BundleId);
             var user = await _stateManagerContainer.Session.GetAsync<AuthenticatedUserModel>(StateKey.User);
             billingSummaryRequest.UserName = user.UserName;
             billingSummaryRequest.UserKey = user.EmployeeNumber;

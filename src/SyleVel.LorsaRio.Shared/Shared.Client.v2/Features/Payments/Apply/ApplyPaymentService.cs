@@ -1,15 +1,9 @@
 using Refit;
-using SyleVel.LorsaRio.Models.API.Rest.ModelServices.NPS;
-using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments.Common;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments.Enums;
-using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Requests.Payments.ApplyCustomerPay;
-using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Requests.Payments.Requests;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account;
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements.Response;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
-using SyleVel.LorsaRio.Models.BusinessEntity.Shared;
-using SyleVel.LorsaRio.Models.Response;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;

@@ -3,7 +3,6 @@ using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
 using SyleVel.LorsaRio.Shared.Client.Core.Models;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
-using MyResources = SyleVel.LorsaRio.Shared.Client.Resources.v1.Strings;
 
 namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Details;
 

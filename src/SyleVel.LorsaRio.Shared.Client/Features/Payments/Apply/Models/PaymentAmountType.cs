@@ -1,0 +1,10 @@
+namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
+{
+    public enum PaymentAmountType
+    {
+        MinimumAmountDue,
+        AmountDue,
+        RemainingBalance,
+        Other
+    }
+}

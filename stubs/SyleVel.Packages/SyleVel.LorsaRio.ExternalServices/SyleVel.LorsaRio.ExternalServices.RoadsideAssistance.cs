@@ -1,0 +1,10 @@
+// Stand-in for namespace SyleVel.LorsaRio.ExternalServices.RoadsideAssistance of the maker's private package SyleVel.LorsaRio.ExternalServices: only what this library uses.
+namespace SyleVel.LorsaRio.ExternalServices.RoadsideAssistance;
+
+public class NsdCancelServiceRequest
+{
+}
+
+public class NsdCustomerServiceRequest
+{
+}

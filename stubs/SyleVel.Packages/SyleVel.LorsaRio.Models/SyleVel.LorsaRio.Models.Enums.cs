@@ -41,7 +41,6 @@ public enum Channel
 public enum NPSProducts
 {
     PP,
-    PA,
     CV,
     MC,
     HO,

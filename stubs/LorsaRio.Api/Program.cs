@@ -25,7 +25,7 @@ public static class Program
         app.MapPost("/connect/token", async (HttpRequest request) =>
         {
             var form = await request.ReadFormAsync();
-            if (form["grant_type"] != "client_credentials" || string.IsNullOrEmpty(form["client_id"]))
+            if (form["grant_type"] != "client_credentials" || string.IsNullOrEmpty(form["client_id"]) || string.IsNullOrEmpty(form["client_secret"]))
             {
                 return Results.BadRequest(new { error = "invalid_client" });
             }

@@ -12,6 +12,7 @@ using SyleVel.RefitClient.Tokens;
 using SyleVel.RefitClient.Identity.ClientCredentials;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
+using SyleVel.LorsaRio.Shared.Client.Core.FeatureManagement.Filters;
 using SyleVel.LorsaRio.Shared.Client.Core.Refit;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
@@ -46,6 +47,7 @@ using SyleVel.LorsaRio.Shared.Client.Features.Policy.BillingDetails;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.ReinstatementDetails;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.UpdateEmailAddress;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.MasterDataManagement;
+using SyleVel.LorsaRio.Shared.Client.Features.Policy.Moratorium;
 using SyleVel.LorsaRio.Shared.Client.Features.Profile;
 using SyleVel.LorsaRio.Shared.Client.Features.QuoteRouting.AgentLookup;
 using SyleVel.LorsaRio.Shared.Client.Features.QuoteRouting.Routing;
@@ -241,6 +243,14 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection
             services.AddTransient<IValidationService, ValidationService>();
             services.AddTransient<IStoreService, StoreService>();
             services.AddTransient<IApplicationUtilityService, ApplicationUtilityService>();
+            services.AddTransient<IAccountService, AccountService>();
+            services.AddTransient<IMoratoriumService, MoratoriumService>();
+            services.AddTransient<DownloadIdCardWorker>();
+
+            // Feature Management
+            services.AddFeatureManagement(configuration.GetSection("FeatureManagement"))
+                .AddFeatureFilter<PolicyPropertyFilter>()
+                .AddFeatureFilter<PolicyPropertyExclusionFilter>();
             return services;
         }
 

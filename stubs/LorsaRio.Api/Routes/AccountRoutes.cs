@@ -9,7 +9,7 @@ public static class AccountRoutes
 {
     public static void Map(WebApplication app)
     {
-        app.MapPost("/Account/Login", (LoginRequest request, Store store, HttpResponse http) =>
+        app.MapPost("/Account/Login", (LoginRequest request, Store store, HttpContext http) =>
         {
             var account = store.Accounts.FirstOrDefault(a => string.Equals(a.UserName, request.UserName, StringComparison.OrdinalIgnoreCase) && a.Password == request.Password);
             if (account == null)
@@ -17,12 +17,13 @@ public static class AccountRoutes
                 return new LoginResponse { Successful = false, Messages = ["The user name or password is incorrect."] };
             }
 
-            http.Headers["UserToken"] = Guid.NewGuid().ToString("N");
+            http.Response.Headers["UserToken"] = Guid.NewGuid().ToString("N");
             return new LoginResponse
             {
                 Successful = true,
                 Messages = [],
-                LoginInfo = new LoginInfo { UserName = account.UserName, PolicyNumbers = account.PolicyNumbers, EmailAddress = account.EmailAddress, EmployeeNumber = account.EmployeeNumber }
+                LoginInfo = new LoginInfo { UserName = account.UserName, PolicyNumbers = account.PolicyNumbers, EmailAddress = account.EmailAddress, EmployeeNumber = account.EmployeeNumber },
+                AuthenticationOptions = new ClientAuthenticationOptions { Instance = $"{http.Request.Scheme}://{http.Request.Host}", ClientSecret = Guid.NewGuid().ToString("N"), Scopes = "lorsario.api" }
             };
         });
 

@@ -35,6 +35,10 @@ public static class Program
 
         AccountRoutes.Map(app);
         PolicyRoutes.Map(app);
+        EndorsementRoutes.Map(app);
+        PaymentRoutes.Map(app);
+        QuoteRoutes.Map(app);
+        ClaimsRoutes.Map(app);
         return app;
     }
 

@@ -32,7 +32,7 @@ public partial class Store
     }
 }
 
-public class Account
+public partial class Account
 {
     public string UserName { get; set; }
 
@@ -54,7 +54,7 @@ public class App
     public List<AppNameFeature> Features { get; set; } = new();
 }
 
-public class StoredPolicy
+public partial class StoredPolicy
 {
     public string PolicyNumber { get; set; }
 
@@ -65,7 +65,7 @@ public class StoredPolicy
     public StoredTerm Default => Terms.OrderByDescending(t => t.PolicyTermInfo.PolicyTerm).First();
 }
 
-public class StoredTerm
+public partial class StoredTerm
 {
     public PolicyTermInfo PolicyTermInfo { get; set; }
 

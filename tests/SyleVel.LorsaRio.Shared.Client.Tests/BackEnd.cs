@@ -3,6 +3,7 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
+using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
 
 namespace SyleVel.LorsaRio.Shared.Client.Tests;
 
@@ -31,6 +32,16 @@ public sealed class BackEnd : IAsyncDisposable
     public ServiceProvider Services(bool clientSecret = true, Dictionary<string, string> settings = null)
     {
         return Registrations(clientSecret, settings).BuildServiceProvider();
+    }
+
+    public async Task<ServiceProvider> LoginAsync(bool clientSecret = true, Dictionary<string, string> settings = null)
+    {
+        var services = Services(clientSecret, settings);
+        var login = services.GetRequiredService<ILoginViewModel>();
+        login.RequestModel.UserName = UserName;
+        login.RequestModel.Password = Password;
+        Assert.True(await login.LoginAsync("NGIC"));
+        return services;
     }
 
     public IServiceCollection Registrations(bool clientSecret = true, Dictionary<string, string> settings = null)

@@ -3,8 +3,12 @@ namespace SyleVel.LorsaRio.ExternalServices.RoadsideAssistance;
 
 public class NsdCancelServiceRequest
 {
+    public string CallIDX { get; set; }
 }
 
 public class NsdCustomerServiceRequest
 {
+    public string PolicyNumber { get; set; }
+
+    public string ServiceType { get; set; }
 }

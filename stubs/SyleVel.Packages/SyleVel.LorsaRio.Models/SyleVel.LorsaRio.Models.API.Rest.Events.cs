@@ -3,4 +3,6 @@ namespace SyleVel.LorsaRio.Models.API.Rest.Events;
 
 public class EventServiceRequest
 {
+    public string PolicyNumber { get; set; }
+    public string EventName { get; set; }
 }

@@ -3,4 +3,7 @@ namespace SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.AgentProfile.
 
 public class GetAgentContractsResponse
 {
+    public string ProductCode { get; set; }
+
+    public string State { get; set; }
 }

@@ -3,4 +3,7 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.AgentProfile.Request;
 
 public class SaveAgentWidgetInfoRequest
 {
+    public int AgentId { get; set; }
+
+    public string WidgetInfo { get; set; }
 }

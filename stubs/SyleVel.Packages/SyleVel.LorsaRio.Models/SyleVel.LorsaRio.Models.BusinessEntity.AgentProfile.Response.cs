@@ -12,6 +12,7 @@ public class GetCompanyInfoResponse
 {
     public bool Successful { get; set; }
     public List<string> Messages { get; set; }
+    public string CompanyName { get; set; }
 }
 
 public class SavedAgentWidgetInfoResponse

@@ -5,4 +5,6 @@ public class AgentProfileResponse
 {
     public bool Successful { get; set; }
     public List<string> Messages { get; set; }
+    public string AgentName { get; set; }
+    public string WidgetInfo { get; set; }
 }

@@ -3,4 +3,6 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Request;
 
 public class AppVersionRequest
 {
+    public string AppName { get; set; }
+    public string Platform { get; set; }
 }

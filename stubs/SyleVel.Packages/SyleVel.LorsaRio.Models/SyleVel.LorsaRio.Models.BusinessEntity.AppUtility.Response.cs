@@ -6,6 +6,8 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response;
 public class AppFeatureResponse
 {
     public List<string> Messages { get; set; }
+    public string Feature { get; set; }
+    public bool? Enabled { get; set; }
 }
 
 public class AppNameFeatureResponse
@@ -29,11 +31,16 @@ public class AppStateRolloutsResponse
 public class AppStateRollout
 {
     public string AppName { get; set; }
+    public string State { get; set; }
 }
 
 public class AppVersionResponse
 {
     public List<string> Messages { get; set; }
+    public int AppVersionId { get; set; }
+    public string AppName { get; set; }
+    public string Platform { get; set; }
+    public string Version { get; set; }
 }
 
 public class HasValidRateManualResponse

@@ -106,6 +106,7 @@ public class UnderwritingQuestionsBundleRequest
         BundleKey = bundleKey;
     }
 
+    [System.Text.Json.Serialization.JsonConstructor]
     public UnderwritingQuestionsBundleRequest(BundleKey bundleKey, int quoteNumber, EndorsementQuestionCollection questions)
     {
         BundleKey = bundleKey;

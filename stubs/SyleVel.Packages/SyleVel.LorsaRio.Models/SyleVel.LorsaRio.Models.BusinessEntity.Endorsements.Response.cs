@@ -93,6 +93,8 @@ public class ValidateBundleResponse
 
 public class BillingSummaryBundleInfo
 {
+    public decimal CurrentAmountDue { get; set; }
+    public decimal NewRemainingBalance { get; set; }
 }
 
 public class BillingSummaryBundleResponse

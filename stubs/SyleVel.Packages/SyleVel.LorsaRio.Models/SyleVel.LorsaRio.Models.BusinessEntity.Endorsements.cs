@@ -27,20 +27,30 @@ public class EndorsementCoverageInfo
     public EndorsementCoverageAction Action { get; set; }
 }
 
-public class EndorsementHistoryCollection
+public class EndorsementHistoryInfo
+{
+    public int EndorsementNumber { get; set; }
+    public DateTime EffectiveDate { get; set; }
+    public string Description { get; set; }
+}
+
+public class EndorsementHistoryCollection : List<EndorsementHistoryInfo>
 {
 }
 
 public class PolicyCoverageInfo
 {
+    public List<string> Coverages { get; set; }
 }
 
-public class VehicleCoverageCollection
+public class VehicleCoverageCollection : List<EndorsementCoverageInfo>
 {
 }
 
 public class PolicyRateChangeInfo
 {
+    public decimal CurrentPremium { get; set; }
+    public decimal NewPremium { get; set; }
 }
 
 public class EndorsementAddress

@@ -17,4 +17,5 @@ public class AutoPayScheduledInfoResponse
 
 public class GetPaymentGatewayURLResponse
 {
+    public string Url { get; set; }
 }

@@ -188,4 +188,5 @@ public class ScheduledInfo
 
 public class GetPaymentGatewayURLRequest
 {
+    public string QuoteNumber { get; set; }
 }

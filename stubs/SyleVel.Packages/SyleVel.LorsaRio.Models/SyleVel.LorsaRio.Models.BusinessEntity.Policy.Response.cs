@@ -5,4 +5,5 @@ public class RequoteURLResponse
 {
     public bool Successful { get; set; }
     public List<string> Messages { get; set; }
+    public string RequoteURL { get; set; }
 }

@@ -265,6 +265,8 @@ public class Vehicle
 
 public class AdditionalInterestsInfo
 {
+    public string Name { get; set; }
+    public string InterestType { get; set; }
 }
 
 public class Driver

@@ -3,4 +3,9 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Quote.Underwriting;
 
 public class UWQuestionDisplay
 {
+    public string QuestionId { get; set; }
+
+    public string Question { get; set; }
+
+    public string Answer { get; set; }
 }

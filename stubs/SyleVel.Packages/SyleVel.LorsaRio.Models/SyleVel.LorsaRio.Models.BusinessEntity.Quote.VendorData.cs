@@ -3,8 +3,14 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Quote.VendorData;
 
 public class QuoteMarketingDataPoints
 {
+    public string Data { get; set; }
+
+    public string Value { get; set; }
 }
 
 public class UISnapshotData
 {
+    public string Page { get; set; }
+
+    public string FormData { get; set; }
 }

@@ -8,6 +8,11 @@ namespace SyleVel.LorsaRio.Models.BusinessEntity.Quote;
 
 public class GetVehicleDataRequest
 {
+    public int Year { get; set; }
+
+    public string Make { get; set; }
+
+    public string Model { get; set; }
 }
 
 public class InsuredAddress
@@ -27,26 +32,38 @@ public class InsuredAddress
 
 public class LienholderInfoDataRequest
 {
+    public int VehicleId { get; set; }
+
+    public string Name { get; set; }
+
+    public string Type { get; set; }
 }
 
 public class MakeDisplayData
 {
+    public string Make { get; set; }
 }
 
 public class ProcessBindRequest
 {
+    public string PaymentMethod { get; set; }
 }
 
 public class ProcessBindResponse
 {
+    public string PolicyNumber { get; set; }
 }
 
 public class QuoteAvailableDiscount
 {
+    public string DiscountId { get; set; }
+
+    public string Description { get; set; }
 }
 
 public class QuoteContext
 {
+    public string QuoteNumber { get; set; }
 }
 
 public class QuoteDriver
@@ -136,10 +153,16 @@ public class QuoteOrchestration
 
 public class QuoteRefer
 {
+    public bool IsRefer { get; set; }
+
+    public List<string> Reasons { get; set; }
 }
 
 public class QuoteRequest<T>
 {
+    public QuoteContext Context { get; set; }
+
+    public T Data { get; set; }
 }
 
 public class QuoteResponse<T>
@@ -155,6 +178,7 @@ public class QuoteResponse<T>
 
 public class QuoteRulesResponse
 {
+    public List<string> Rules { get; set; }
 }
 
 public class QuoteUnderwritingQuestion
@@ -245,4 +269,7 @@ public class QuoteVehicle
 
 public class SaveQuoteAdditionalInfoRequest
 {
+    public string EmailAddress { get; set; }
+
+    public string PhoneNumber { get; set; }
 }

@@ -6,12 +6,20 @@ public class QuoteSearchResultsResponse
     public bool Successful { get; set; }
 
     public List<string> Messages { get; set; }
+
+    public List<string> QuoteNumbers { get; set; }
 }
 
 public class SearchQuoteByName
 {
+    public string FirstName { get; set; }
+
+    public string LastName { get; set; }
+
+    public string ZipCode { get; set; }
 }
 
 public class SearchQuoteByNumber
 {
+    public string QuoteNumber { get; set; }
 }

@@ -44,7 +44,9 @@ public enum NPSProducts
     CV,
     MC,
     HO,
-    AH
+    AH,
+    PA,
+    HO3
 }
 
 public enum PhoneType

@@ -3,4 +3,5 @@ namespace SyleVel.Standard.Models.Api.Discount;
 
 public class MoneySaverOptionsApiResponse
 {
+    public List<string> MoneySavers { get; set; }
 }

@@ -3,4 +3,7 @@ namespace SyleVel.Standard.Models.Api.ModelDefaults;
 
 public class DefaultedProperty
 {
+    public string Name { get; set; }
+
+    public string Value { get; set; }
 }

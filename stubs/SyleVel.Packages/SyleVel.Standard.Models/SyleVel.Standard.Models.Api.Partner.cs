@@ -3,4 +3,7 @@ namespace SyleVel.Standard.Models.Api.Partner;
 
 public class GetThemeApiResponse
 {
+    public string ThemeName { get; set; }
+
+    public string PrimaryColor { get; set; }
 }

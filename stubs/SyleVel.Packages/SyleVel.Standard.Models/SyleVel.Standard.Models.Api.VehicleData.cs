@@ -3,4 +3,7 @@ namespace SyleVel.Standard.Models.Api.VehicleData;
 
 public class RVCombinedClassificationApiResponse
 {
+    public string Code { get; set; }
+
+    public string Description { get; set; }
 }

@@ -3,4 +3,11 @@ namespace SyleVel.Standard.Models.Common;
 
 public class Address
 {
+    public string AddressLine1 { get; set; }
+
+    public string City { get; set; }
+
+    public string State { get; set; }
+
+    public string ZipCode { get; set; }
 }

@@ -3,4 +3,7 @@ namespace SyleVel.Standard.Models.Container.Underwriting;
 
 public class ProofCodeToDo
 {
+    public string Code { get; set; }
+
+    public string Description { get; set; }
 }

@@ -3,4 +3,7 @@ namespace SyleVel.Standard.Models.Container.VendorData.VehicleData;
 
 public class NadaData
 {
+    public double AverageValue { get; set; }
+
+    public int OriginalCostNew { get; set; }
 }

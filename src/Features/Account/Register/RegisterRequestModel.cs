@@ -200,15 +200,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
                 {
                     // This is how the validation framework is looking for an exception at time of initial property change
                     // The set may succeed on the first pass but need to step through each to ensure all fields set else exception
-                    if (SetProperty(ref _yearOfBirth, value.Value.Year))
+                    if (SetProperty(ref _yearOfBirth, value.Value.Year) |
+                        SetProperty(ref _monthOfBirth, value.Value.Month) |
+                        SetProperty(ref _dayOfBirth, value.Value.Day))
                     {
-                        if (SetProperty(ref _monthOfBirth, value.Value.Month))
-                        {
-                            if (SetProperty(ref _dayOfBirth, value.Value.Day))
-                            {
-                                ValidateProperty(value, nameof(DateOfBirth));                                
-                            }
-                        }
+                        ValidateProperty(value, nameof(DateOfBirth));                                
                     }
                 }
             }

@@ -66,15 +66,15 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
                     QuoteNumber = Policy.QuoteNumber
                 };
             }
-            RequestModel.AddDriverRequestModel.ValidationContextItems.Add("Policy", Policy);
-            RequestModel.AddVehicleRequestModel.ValidationContextItems.Add("Policy", Policy);
-            RequestModel.RemoveDriverRequestModel.ValidationContextItems.Add("Policy", Policy);
-            RequestModel.RemoveVehicleRequestModel.ValidationContextItems.Add("Policy", Policy);
-            RequestModel.YourRateRequestModel.ValidationContextItems.Add("Policy", Policy);
-            RequestModel.EndorsementUnderwritingRequestModel.ValidationContextItems.Add("Policy", Policy);
+            RequestModel.AddDriverRequestModel.ValidationContextItems["Policy"] = Policy;
+            RequestModel.AddVehicleRequestModel.ValidationContextItems["Policy"] = Policy;
+            RequestModel.RemoveDriverRequestModel.ValidationContextItems["Policy"] = Policy;
+            RequestModel.RemoveVehicleRequestModel.ValidationContextItems["Policy"] = Policy;
+            RequestModel.YourRateRequestModel.ValidationContextItems["Policy"] = Policy;
+            RequestModel.EndorsementUnderwritingRequestModel.ValidationContextItems["Policy"] = Policy;
 
-            RequestModel.AddVehicleRequestModel.ValidationContextItems.Add("ExternalListProvider", externalListProvider);
-            RequestModel.AddDriverRequestModel.ValidationContextItems.Add("ExternalListProvider", externalListProvider);
+            RequestModel.AddVehicleRequestModel.ValidationContextItems["ExternalListProvider"] = externalListProvider;
+            RequestModel.AddDriverRequestModel.ValidationContextItems["ExternalListProvider"] = externalListProvider;
         }
 
         public async Task<bool> CreateEndorsementAsync()

@@ -308,7 +308,7 @@ public class ProfileViewModel : BaseViewModel, IProfileViewModel
             }
         }
 
-        List<PhoneNumberModel> changedDriverNumbers = TrackedDriverPhoneNumbers.Where(n => n.IsChanged && !string.IsNullOrEmpty(n.Get().Number))
+        List<PhoneNumberModel> changedDriverNumbers = TrackedDriverPhoneNumbers.Where(n => n.IsChanged && (!string.IsNullOrEmpty(n.Get().Number) || !string.IsNullOrEmpty(n.Get().OriginalNumber)))
                                                       .Select(n => n.Get())
                                                       .ToList();
         if (changedDriverNumbers.Count > 0)

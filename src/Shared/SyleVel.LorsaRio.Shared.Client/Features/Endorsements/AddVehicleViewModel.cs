@@ -297,7 +297,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
                 }
             }
 
-            var response = await _endorsementService.RemoveAdditionalInterestAsync(RequestModel.BundleKey, RequestModel.QuoteNumber.Value, order, value.type, driverIndices);
+            var response = await _endorsementService.RemoveAdditionalInterestAsync(RequestModel.BundleKey, RequestModel.QuoteNumber.Value, VehicleId, value.type, [order]);
 
             if (response.Successful)
             {

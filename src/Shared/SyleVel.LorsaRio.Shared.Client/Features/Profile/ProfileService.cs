@@ -351,7 +351,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Profile
 
 					var wasOptedInToCampaign = preference.OriginalCampaigns.Contains(campaign);
 
-					var policyNote = $"NonEndorsement Change by Insured - Phone {preference.Number} {campaignName} Text Option - Value was: {campaignName} Text = {(wasOptedInToCampaign ? "No" : "Yes")} - Value changed to: {campaignName} Text = {(wasOptedInToCampaign ? "Yes" : "No")}";
+					var policyNote = $"NonEndorsement Change by Insured - Phone {preference.Number} {campaignName} Text Option - Value was: {campaignName} Text = {(wasOptedInToCampaign ? "Yes" : "No")} - Value changed to: {campaignName} Text = {(wasOptedInToCampaign ? "No" : "Yes")}";
 
 					var policyNoteRequest = new AddPolicyNoteRequest
 					{

@@ -88,6 +88,7 @@ public class DownloadIdCardWorker
                 Messages = new List<string> { SharedStrings.Get("DownloadIdCard:Complete") }
                 #endregion
             }) ?? Task.CompletedTask);
+            return;
         }
         else if (!RequestedIdCards.ContainsKey(unitNumber) ||
                 RequestedIdCards[unitNumber].State == BackgroundServiceState.New ||

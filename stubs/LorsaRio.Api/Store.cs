@@ -1,3 +1,4 @@
+// Stand-in for the LorsaRio back-end web API: the in-memory store, loaded from the embedded seed.json.
 using System.Text.Json;
 using SyleVel.LorsaRio.Models.BusinessEntity.AppUtility.Response;
 using SyleVel.LorsaRio.Models.BusinessEntity.Household.Response;

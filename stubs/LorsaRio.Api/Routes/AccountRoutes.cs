@@ -1,3 +1,4 @@
+// Stand-in for the LorsaRio back-end web API: account, app utility, profile, validation and event routes.
 using System.Text;
 using System.Text.Json;
 using System.Text.RegularExpressions;

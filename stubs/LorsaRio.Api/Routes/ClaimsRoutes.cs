@@ -1,3 +1,4 @@
+// Stand-in for the LorsaRio back-end web API: claims, document, ID card, chat and e-signature routes.
 using System.Text;
 using SyleVel.LorsaRio.Models.BusinessEntity.Claims;
 using SyleVel.LorsaRio.Models.BusinessEntity.Click2Chat;

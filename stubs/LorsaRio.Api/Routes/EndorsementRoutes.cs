@@ -1,3 +1,4 @@
+// Stand-in for the LorsaRio back-end web API: endorsement bundle, bridge and requote routes.
 using Microsoft.AspNetCore.Mvc;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account;
 using SyleVel.LorsaRio.Models.BusinessEntity.Account.Request;

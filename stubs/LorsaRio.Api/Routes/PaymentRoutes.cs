@@ -1,3 +1,4 @@
+// Stand-in for the LorsaRio back-end web API: payment, autopay, paperless, notification and receipt routes.
 using System.Text;
 using System.Text.Json;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.Payments;

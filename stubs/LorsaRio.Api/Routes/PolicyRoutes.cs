@@ -1,3 +1,4 @@
+// Stand-in for the LorsaRio back-end web API: policy, billing, household, lookup, moratorium and master data routes.
 using System.Net.Mail;
 using System.Text.Json;
 using SyleVel.LorsaRio.ExternalServices.MasterDataManagement;

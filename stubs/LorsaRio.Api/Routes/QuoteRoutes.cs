@@ -1,3 +1,4 @@
+// Stand-in for the LorsaRio back-end web API: quote routes.
 using System.Text.RegularExpressions;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments;
 using SyleVel.LorsaRio.Models.BusinessEntity.Payments.Response;

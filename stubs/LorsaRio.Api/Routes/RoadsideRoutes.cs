@@ -1,3 +1,4 @@
+// Stand-in for the LorsaRio back-end web API: quote routing, agent profile, roadside, store locator and tracking routes.
 using System.Text;
 using SyleVel.LorsaRio.ExternalServices.RoadsideAssistance;
 using SyleVel.LorsaRio.Models.API.Rest.NPSInternalProxyService.AgentProfile.AgentContracts;

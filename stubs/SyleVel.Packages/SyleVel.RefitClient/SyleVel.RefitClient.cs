@@ -28,7 +28,7 @@ public static class RefitClientServiceCollectionExtensions
             return (T)Activator.CreateInstance(implementationType, httpClient, requestBuilder.Value)!;
         });
 
-        return new ApiClientBuilder(services, httpClientBuilder);
+        return new ApiClientBuilder(httpClientBuilder);
     }
 
     public static AuthenticationProviderBuilder AddAuthenticationProvider<TProvider>(this IServiceCollection services, string name)
@@ -43,13 +43,10 @@ public static class RefitClientServiceCollectionExtensions
 
 public class ApiClientBuilder
 {
-    public ApiClientBuilder(IServiceCollection services, IHttpClientBuilder httpClientBuilder)
+    public ApiClientBuilder(IHttpClientBuilder httpClientBuilder)
     {
-        Services = services;
         HttpClientBuilder = httpClientBuilder;
     }
-
-    public IServiceCollection Services { get; }
 
     public IHttpClientBuilder HttpClientBuilder { get; }
 

@@ -302,7 +302,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection
             bool isPCI = false) where T : class
         {
             // SystemTextJsonContentSerializer - https://learn.microsoft.com/en-us/aspnet/core/web-api/advanced/formatting?view=aspnetcore-6.0
-            var refitSettings = new RefitSettings(new global::Refit.SystemTextJsonContentSerializer(JsonSettings.JsonSerializerOptions));
+            var refitSettings = new RefitSettings(new global::Refit.SystemTextJsonContentSerializer(JsonSettings.JsonSerializerOptions)) { TransportExceptionFactory = (request, exception, cancellationToken) => exception };
             var builder = services
                 .AddApiClient<T>(refitSettings)
                 .SetOptions(configuration, isPCI ? PCIConfigurationKey : nonPCIConfigurationKey)
@@ -328,7 +328,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.DependencyInjection
             bool isPCI = false) where T : class
         {
             // SystemTextJsonContentSerializer does not handle some of the edge conditions being used, so this uses Newtonsoft.
-            var refitSettings = new RefitSettings(new global::Refit.NewtonsoftJsonContentSerializer());
+            var refitSettings = new RefitSettings(new global::Refit.NewtonsoftJsonContentSerializer()) { TransportExceptionFactory = (request, exception, cancellationToken) => exception };
 
             var builder = services
                 .AddApiClient<T>(refitSettings)

@@ -12,7 +12,7 @@ public static class RefitClientServiceCollectionExtensions
 {
     public static ApiClientBuilder AddApiClient<T>(this IServiceCollection services) where T : class
     {
-        return services.AddApiClient<T>(new RefitSettings());
+        return services.AddApiClient<T>(new RefitSettings { TransportExceptionFactory = (request, exception, cancellationToken) => exception });
     }
 
     public static ApiClientBuilder AddApiClient<T>(this IServiceCollection services, RefitSettings settings) where T : class

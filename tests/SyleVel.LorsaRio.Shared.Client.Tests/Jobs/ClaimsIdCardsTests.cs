@@ -77,6 +77,21 @@ public class ClaimsIdCardsTests
     }
 
     [Fact]
+    public async Task IdCardsViewModelDownloadsTheCardItGenerated()
+    {
+        await using var backEnd = await BackEnd.StartAsync();
+        using var services = await backEnd.LoginAsync();
+        var idCards = services.GetRequiredService<IIdCardsViewModel>();
+        var policy = await services.GetRequiredService<IServiceOrchestrator>().GetDefaultPolicyAsync();
+
+        Assert.True((await idCards.InitializeAsync(policy, 2)).Successful);
+        await idCards.DownloadAsync(policy, 2);
+        var ready = await idCards.DownloadAsync(policy, 2);
+
+        Assert.Equal(FordCard, Encoding.UTF8.GetString(ready.Value.DocumentByteStream));
+    }
+
+    [Fact]
     public async Task WorkerFollowsTheJobUntilCompleteAndResumesOpenJobs()
     {
         await using var backEnd = await BackEnd.StartAsync();

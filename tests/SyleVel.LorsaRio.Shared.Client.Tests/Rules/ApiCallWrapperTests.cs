@@ -1,6 +1,11 @@
+using System.Net;
+using System.Net.Sockets;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Http;
 using Microsoft.Extensions.Logging.Abstractions;
 using SyleVel.LorsaRio.Shared.Client.Core.ApiContracts;
+using SyleVel.LorsaRio.Shared.Client.Features.Account.Login;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using Xunit;
 
@@ -85,5 +90,41 @@ public class ApiCallWrapperTests
         });
 
         Assert.Equal(2, calls);
+    }
+
+    [Fact]
+    public async Task An_unreachable_back_end_is_retried_then_thrown_from_the_container_clients()
+    {
+        await using var backEnd = await BackEnd.StartAsync();
+        var closed = new TcpListener(IPAddress.Loopback, 0);
+        closed.Start();
+        var port = ((IPEndPoint)closed.LocalEndpoint).Port;
+        closed.Stop();
+        var attempts = new Attempts();
+        var registrations = backEnd.Registrations(settings: new()
+        {
+            ["ApiClient.ILorsaRioClient:BaseAddress"] = $"http://127.0.0.1:{port}",
+            [Resiliency + "AllowRetry"] = "true",
+            [Resiliency + "RetryCount"] = "2",
+            [Resiliency + "ThrowExceptionsByDefault"] = "true",
+        });
+        registrations.Configure<HttpClientFactoryOptions>(typeof(IAccountApi).FullName,
+            options => options.HttpMessageHandlerBuilderActions.Add(builder => builder.AdditionalHandlers.Add(attempts)));
+        using var services = registrations.BuildServiceProvider();
+
+        await Assert.ThrowsAsync<HttpRequestException>(() => services.GetRequiredService<ILoginService>()
+            .LoginUserAsync(new LoginRequestModel { UserName = BackEnd.UserName, Password = BackEnd.Password }));
+        Assert.Equal(3, attempts.Count);
+    }
+
+    private sealed class Attempts : DelegatingHandler
+    {
+        public int Count;
+
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            Count++;
+            return base.SendAsync(request, cancellationToken);
+        }
     }
 }

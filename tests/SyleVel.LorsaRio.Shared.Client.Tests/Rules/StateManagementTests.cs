@@ -28,6 +28,24 @@ public class StateManagementTests
     }
 
     [Fact]
+    public async Task Concurrent_sets_keep_every_value()
+    {
+        var session = BuildStates().Session;
+        using var start = new Barrier(16);
+
+        await Task.WhenAll(Enumerable.Range(0, 16).Select(task => Task.Factory.StartNew(() =>
+        {
+            start.SignalAndWait();
+            for (var i = 0; i < 5000; i++)
+                session.SetAsync($"{task}-{i}", i).Wait();
+        }, TaskCreationOptions.LongRunning)));
+
+        for (var task = 0; task < 16; task++)
+            for (var i = 0; i < 5000; i++)
+                Assert.Equal(i, await session.GetAsync<int>($"{task}-{i}"));
+    }
+
+    [Fact]
     public async Task Get_of_a_missing_key_returns_the_default_value()
     {
         var session = BuildStates().Session;

@@ -48,7 +48,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.StateManagement
 
         public Task SetAsync(string key, object value)
         {
-            _setterSemaphore.WaitAsync();
+            _setterSemaphore.Wait();
             try
             {
                 if (string.IsNullOrEmpty(key))

@@ -70,7 +70,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards
         {
             var userState = await _stateManagerContainer.Session.GetAsync<AuthenticatedUserModel>(Core.StateManagement.StateKey.User);
 
-            return await _downloadIdCardService.GenerateIdCardAsync(policy.PolicyId, userState.EmployeeNumber, unitNumber, policy.EndorsementNumber.GetValueOrDefault());
+            var response = await _downloadIdCardService.GenerateIdCardAsync(policy.PolicyId, userState.EmployeeNumber, unitNumber, policy.EndorsementNumber.GetValueOrDefault());
+            if (response.Successful)
+                await _stateManagerContainer.Session.SetAsync(Core.StateManagement.StateKey.IDCardJobID, response.Value.JobId.ToString());
+
+            return response;
         }
 
         public async Task<ValueResponse<SyleVel.LorsaRio.Models.BusinessEntity.IDCards.DownloadIDCardResponse>> DownloadAsync(IPolicy policy, int unitNumber)

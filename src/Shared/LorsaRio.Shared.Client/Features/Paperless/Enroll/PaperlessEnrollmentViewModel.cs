@@ -100,6 +100,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Paperless.Enroll
                 }
                 RequestModel.PolicyNumber = policy.PolicyNumber;
                 await _updateEmailAddressService.UpdateEmailAddressAsync(RequestModel);
+                await _stateManagerContainer.Session.SetAsync(StateKey.PaperlessEmailAddressUpdatedValue, RequestModel.EmailAddress);
             }
             GenericResponse response;
             if (policy is HouseholdPolicyModel)

@@ -162,7 +162,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                     {
                         PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
-                        IsQuickPay = payment.Method.IsQuickPay,
+                        IsQuickPay = payment.IsQuickPay,
                         ECheckPaymentInfo = checkInfo
                     }));
                 }
@@ -269,7 +269,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                     {
                         PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
-                        IsQuickPay = payment.Method.IsQuickPay,
+                        IsQuickPay = payment.IsQuickPay,
                         ECheckPaymentInfo = checkInfo,
                         QuoteNumber = payment.QuoteNumber,
                         DocumentId = payment.BundleId,

@@ -209,7 +209,7 @@ namespace LorsaRio.Api.Routes
             {
                 var bundle = store.FindBundle(request.BundleKey);
                 return bundle == null
-                    ? new ValidateBundleResponse { Successful = false, Messages = BundleNotFound }
+                    ? new ValidateBundleResponse { Successful = false, Messages = BundleNotFound, Value = [] }
                     : new ValidateBundleResponse
                     {
                         Successful = true,
@@ -454,13 +454,16 @@ namespace LorsaRio.Api
             }
 
             bundle.AddedVehicles.LastOrDefault()?.AdditionalInterests.AddRange(bundle.AdditionalInterests.Select(i => new AdditionalInterestsInfo { Name = i.Name, InterestType = i.AdditionalInterestType }));
+            var active = term.ActiveCoverages?.VehicleLevelCoverages;
             foreach (var change in bundle.Coverages)
             {
                 var vehicle = info.Vehicles.FirstOrDefault(v => v.UnitNumber == change.VehicleKey);
                 vehicle?.Coverages.RemoveAll(c => c.CoverageCode == change.Name);
+                active?.RemoveAll(c => c.CoverageName == change.Name && c.UnitNumber == change.VehicleKey);
                 if (change.Action != EndorsementCoverageAction.Delete)
                 {
                     vehicle?.Coverages.Add(new CoreCoverage { CoverageCode = change.Name, CoverageName = change.Name, Limit = change.Limit, PrintDisplay = change.Limit, UnitType = "Vehicle", CoverageCategory = "Vehicle", UnitNumber = change.VehicleKey, EffectiveDate = bundle.EffectiveDate, IsRemoved = false });
+                    active?.Add(new() { CoverageName = change.Name, Limit = change.Limit, PrintValue = change.Limit, CoverageType = "Vehicle", Status = "Active", UnitNumber = change.VehicleKey, EffectiveDate = bundle.EffectiveDate });
                 }
             }
 

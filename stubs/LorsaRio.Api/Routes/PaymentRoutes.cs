@@ -286,7 +286,6 @@ namespace LorsaRio.Api
             var core = term?.PolicyInfo.CoreDetails;
             var messages = term == null ? ["The policy was not found."]
                 : amount <= 0 ? ["The payment amount must be more than zero."]
-                : core.IsPolicyCancelled && reinstatement?.IsReinstate != true ? ["The policy is cancelled: only a reinstatement payment is taken."]
                 : !core.IsPolicyCancelled && reinstatement != null ? ["The policy is not cancelled."]
                 : Declined(card, check);
             if (messages.Count > 0)

@@ -174,6 +174,7 @@ namespace LorsaRio.Api.Routes
                 if (request.Data.Id == 0)
                 {
                     request.Data.Id = q.Vehicles.Select(v => v.Id).DefaultIfEmpty().Max() + 1;
+                    q.Coverages[request.Data.Id.ToString()] = [.. q.Coverages.Values.First()];
                 }
                 else if (q.Vehicles.RemoveAll(v => v.Id == request.Data.Id) == 0)
                 {
@@ -322,8 +323,10 @@ namespace LorsaRio.Api.Routes
             app.MapPost("/Sales/Quote/GetRate", (QuoteRequest<QuoteBillingDataRequest> request, Store store) => Answer(store.Quote(request.Context), q =>
             {
                 var installments = Find(store.QuoteLookups.PayPlans, request.Data.PayPlan ?? "", $"The pay plan {request.Data.PayPlan} is not offered.");
+                var premium = store.EndorsementRates.GetValueOrDefault("Driver") * q.Drivers.Count + store.EndorsementRates.GetValueOrDefault("Vehicle") * q.Vehicles.Count
+                    + store.EndorsementRates.GetValueOrDefault("Coverage") * q.Coverages.Values.Sum(c => c.Count);
                 q.PayPlan = request.Data.PayPlan;
-                return new QuoteBillingDataResponse { PayPlan = q.PayPlan, TotalPremium = q.TotalPremium, InstallmentAmount = Math.Round(q.TotalPremium / installments, 2) };
+                return new QuoteBillingDataResponse { PayPlan = q.PayPlan, TotalPremium = premium, InstallmentAmount = Math.Round(premium / installments, 2) };
             }));
             app.MapPost("/Sales/Quote/GetDraftDates", (QuoteContext context, int draftDay, Store store) => Answer(store.Quote(context), q =>
             {
@@ -461,8 +464,6 @@ namespace LorsaRio.Api
         public bool CreditOrdered { get; set; }
 
         public string ConsumerReportMessage { get; set; }
-
-        public decimal TotalPremium { get; set; }
 
         public bool InstallmentsAvailable { get; set; }
 

@@ -137,7 +137,7 @@ namespace LorsaRio.Api.Routes
         private static StatusResponse Status(StoredRoadsideRequest submitted)
         {
             return submitted == null
-                ? new StatusResponse { Successful = false, Messages = ["The roadside request was not found."] }
+                ? new StatusResponse { Successful = false, Messages = ["The roadside request was not found."], Eta = new(), Provider = new() }
                 : new StatusResponse { Successful = true, Messages = [], CallIDX = submitted.CallIDX, ServiceStatus = submitted.ServiceStatus, Eta = submitted.Eta, Provider = submitted.Provider };
         }
     }

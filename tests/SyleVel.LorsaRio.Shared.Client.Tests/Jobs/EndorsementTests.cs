@@ -6,6 +6,7 @@ using SyleVel.LorsaRio.Shared.Client.Core.Models;
 using SyleVel.LorsaRio.Shared.Client.Core.Services;
 using SyleVel.LorsaRio.Shared.Client.Core.StateManagement;
 using SyleVel.LorsaRio.Shared.Client.Features.Endorsements;
+using SyleVel.LorsaRio.Shared.Client.Features.Policy.Coverages;
 using SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared;
 
 namespace SyleVel.LorsaRio.Shared.Client.Tests.Jobs;
@@ -177,10 +178,13 @@ public class EndorsementTests
         var orchestrator = services.GetRequiredService<IServiceOrchestrator>();
         await orchestrator.RefreshPolicyDataByTerm(PolicyTerm.Current);
         Assert.Contains((await orchestrator.GetDefaultPolicyAsync()).AsPolicy().Vehicles[0].Coverages, c => c.Name == "RENT" && c.Limit == "3000");
+        Assert.Contains((await services.GetRequiredService<ICoveragesViewModel>().GetActiveCoveragesAsync()).Value.Vehicle, c => (c.Name, c.UnitNumber, c.Limit) == ("RENT", 1, "3000"));
 
         var history = services.GetRequiredService<PolicyUpdateViewModel>();
         await history.InitializeAsync();
         Assert.Equal([(3, "Added vehicle 2018 Ford F-150"), (4, "Insert RENT on vehicle 1")], history.endorsementHistory.Select(h => (h.EndorsementNumber, h.Description)));
+        Assert.False(await rate.OnSubmit());
+        Assert.Equal(["The endorsement bundle was not found."], rate.Messages);
 
         var wrong = await StartAsync<YourRateViewModel>(services);
         Assert.False(await wrong.SaveCoverage(new EndorsementCoverageInfo { Name = "BOAT", VehicleKey = 1, Limit = "5000", Action = EndorsementCoverageAction.Insert }));

@@ -88,6 +88,24 @@ public class PaymentApplyTests
     }
 
     [Fact]
+    public async Task TheOutstandingBalanceOfACancelledPolicyIsPaidWithoutReinstating()
+    {
+        await using var backEnd = await BackEnd.StartAsync();
+        using var services = await backEnd.LoginAsync();
+        var session = services.GetRequiredService<StateManagerContainer>().Session;
+        (await session.GetAsync<AuthenticatedUserModel>(StateKey.User)).PolicyNumber = "AUT0000002";
+        await services.GetRequiredService<IServiceOrchestrator>().PopulatePolicyData();
+
+        var amountStep = services.GetRequiredService<IApplyPaymentViewModel>();
+        await amountStep.InitializeAsync(4001);
+        await amountStep.SubmitReinstatementAmountAsync();
+        var (paid, _, _) = await SubmitAsync(services, Card());
+
+        var policy = await services.GetRequiredService<IServiceOrchestrator>().GetDefaultPolicyAsync();
+        Assert.Equal((true, true, 0m), (paid, policy.Flags.IsCancelled, (await session.GetAsync<BillingDetailsModel>(StateKey.BillingDetails(PolicyTerm.Current))).AmountDue));
+    }
+
+    [Fact]
     public async Task PayingForAnEndorsementBundleFinishesIt()
     {
         await using var backEnd = await BackEnd.StartAsync();

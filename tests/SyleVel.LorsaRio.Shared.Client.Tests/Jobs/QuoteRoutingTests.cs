@@ -111,6 +111,18 @@ public class QuoteRoutingTests
     }
 
     [Fact]
+    public async Task TheStatusOfAnUnknownRoadsideCallFails()
+    {
+        await using var backEnd = await BackEnd.StartAsync();
+        var roadside = backEnd.Services().GetRequiredService<IRoadSideService>();
+
+        var status = await roadside.GetServiceStatus(new StatusRequest { CallIDX = "CALL999999" });
+
+        Assert.False(status.Successful);
+        Assert.Equal(["The roadside request was not found."], status.Messages);
+    }
+
+    [Fact]
     public async Task StoresAreListed()
     {
         await using var backEnd = await BackEnd.StartAsync();

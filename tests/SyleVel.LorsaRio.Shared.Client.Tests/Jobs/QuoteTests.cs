@@ -88,11 +88,14 @@ public class QuoteTests
         var primary = await quotes.SavePrimaryDriverAsync(Request(context, new QuoteDriver { FirstName = "Janet", LastName = "Doe", RelationshipToInsured = "Named Insured" }));
         var spouse = await quotes.SaveDriverAsync(Request(context, new QuoteDriver { FirstName = "John", LastName = "Doe", RelationshipToInsured = "Spouse" }));
         var child = await quotes.SaveDriverAsync(Request(context, new QuoteDriver { FirstName = "Jim", LastName = "Doe", RelationshipToInsured = "Child" }));
+        var rated = await quotes.GetRateAsync(Request(context, new QuoteBillingDataRequest { PayPlan = "FULL" }));
         var deleted = await quotes.DeleteDriver(Request(context, child.Data), child.Data.Id);
+        var rerated = await quotes.GetRateAsync(Request(context, new QuoteBillingDataRequest { PayPlan = "FULL" }));
 
         Assert.Equal((1, QuoteNumber), (primary.Data.Id, primary.Context.QuoteNumber));
         Assert.Equal((2, 3, "Jim"), (spouse.Data.Id, child.Data.Id, deleted.Data.FirstName));
         Assert.Equal(["Janet", "John"], (await ReloadAsync(quotes)).Drivers.Select(d => d.FirstName));
+        Assert.Equal(240m, rated.Data.TotalPremium - rerated.Data.TotalPremium);
         Assert.Empty((await quotes.ValidateLicenseAsync("OH", "AB123456")).Value);
         Assert.Equal(["The licence number does not match the OH format."], (await quotes.ValidateLicenseAsync("OH", "123")).Value);
     }
@@ -123,6 +126,8 @@ public class QuoteTests
         Assert.True((await quotes.RemoveVehicleAdditionalInterestAsync(Request(context, new LienholderInfoDataRequest { VehicleId = 1, Name = "Auto Lease" }))).Value);
 
         Assert.Equal(2, saved.Data.Id);
+        Assert.True((await quotes.SaveVehicleCoveragesAsync(Request(context, new List<SaveVehicleCoverageData> { new() { VehicleId = 2, Code = "COMP", Limit = "250" } }))).Value);
+        Assert.Equal(["BI 50/100", "COMP 250"], (await quotes.GetQuoteCoveragesAsync(Request<IDictionary<string, CoverageDisplayCompositionData>>(context, new Dictionary<string, CoverageDisplayCompositionData> { ["2"] = new() }))).Value["2"].Select(c => $"{c.Code} {c.Limit}").Order());
         Assert.False(valid.Data.IsRefer);
         Assert.Equal(["The 2020 Ford Crown Victoria is not in the vehicle catalog.", "Taxi vehicles are not written in OH."], refer.Data.Reasons);
         var quote = await ReloadAsync(quotes);
@@ -230,7 +235,7 @@ public class QuoteTests
         await quotes.ReleaseScheduledJobs(context);
         var again = await quotes.ProcessBindAsync(Request(context, new ProcessBindRequest { PaymentMethod = "CC" }));
 
-        Assert.Equal((1200m, 200m), (rate.Data.TotalPremium, rate.Data.InstallmentAmount));
+        Assert.Equal((660m, 110m), (rate.Data.TotalPremium, rate.Data.InstallmentAmount));
         Assert.Equal(5, drafts.Data.DraftDates.Count);
         Assert.Equal((new DateTime(2026, 9, 15), new DateTime(2027, 1, 15)), (drafts.Data.DraftDates[0], drafts.Data.DraftDates[^1]));
         Assert.Equal("https://pay.example.com/gateway?quoteNumber=Q0051002", gateway.Value.Url);

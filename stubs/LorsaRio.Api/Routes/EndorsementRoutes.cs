@@ -428,11 +428,18 @@ namespace LorsaRio.Api
             return Policies.SelectMany(p => p.Terms.Select(t => (p, t))).FirstOrDefault(x => x.t.PolicyInfo.CoreDetails.QuoteNumber == quoteNumber);
         }
 
+        public decimal Premium(int drivers, int vehicles, int coverages)
+        {
+            return EndorsementRates.GetValueOrDefault("Driver") * drivers
+                + EndorsementRates.GetValueOrDefault("Vehicle") * vehicles
+                + EndorsementRates.GetValueOrDefault("Coverage") * coverages;
+        }
+
         public decimal PremiumChange(Bundle bundle)
         {
-            return EndorsementRates.GetValueOrDefault("Driver") * (bundle.AddedDrivers.Count - bundle.RemovedDrivers.Count)
-                + EndorsementRates.GetValueOrDefault("Vehicle") * (bundle.AddedVehicles.Count - bundle.RemovedVehicles.Count)
-                + bundle.Coverages.Sum(c => c.Action == EndorsementCoverageAction.Delete ? -EndorsementRates.GetValueOrDefault("Coverage") : EndorsementRates.GetValueOrDefault("Coverage"));
+            return Premium(bundle.AddedDrivers.Count - bundle.RemovedDrivers.Count,
+                bundle.AddedVehicles.Count - bundle.RemovedVehicles.Count,
+                bundle.Coverages.Sum(c => c.Action == EndorsementCoverageAction.Delete ? -1 : 1));
         }
 
         public void Finish(Bundle bundle)

@@ -323,8 +323,7 @@ namespace LorsaRio.Api.Routes
             app.MapPost("/Sales/Quote/GetRate", (QuoteRequest<QuoteBillingDataRequest> request, Store store) => Answer(store.Quote(request.Context), q =>
             {
                 var installments = Find(store.QuoteLookups.PayPlans, request.Data.PayPlan ?? "", $"The pay plan {request.Data.PayPlan} is not offered.");
-                var premium = store.EndorsementRates.GetValueOrDefault("Driver") * q.Drivers.Count + store.EndorsementRates.GetValueOrDefault("Vehicle") * q.Vehicles.Count
-                    + store.EndorsementRates.GetValueOrDefault("Coverage") * q.Coverages.Values.Sum(c => c.Count);
+                var premium = store.Premium(q.Drivers.Count, q.Vehicles.Count, q.Coverages.Values.Sum(c => c.Count));
                 q.PayPlan = request.Data.PayPlan;
                 return new QuoteBillingDataResponse { PayPlan = q.PayPlan, TotalPremium = premium, InstallmentAmount = Math.Round(premium / installments, 2) };
             }));

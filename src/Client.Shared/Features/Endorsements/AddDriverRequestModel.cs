@@ -90,7 +90,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
             get
             {
                 if (_yearOfBirth != null && _monthOfBirth != null && _dayOfBirth != null
-                    && _yearOfBirth != 0 && _monthOfBirth != 0 && _dayOfBirth != 0)
+                    && _yearOfBirth != 0 && _monthOfBirth != 0 && _dayOfBirth != 0
+                    && _dayOfBirth <= DateTime.DaysInMonth(_yearOfBirth.Value, _monthOfBirth.Value))
                 {
                     return new DateTime(_yearOfBirth.Value, _monthOfBirth.Value, _dayOfBirth.Value);
                 }

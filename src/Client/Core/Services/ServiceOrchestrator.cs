@@ -126,7 +126,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.Services
                 return stateRollOutDetails?.AppName;
             }
 
-            return GenericSuccessResponse<GenericResponse>().ToString();
+            return null;
         }
 
         public async Task<GenericResponse> PopulatePolicyData()

@@ -60,7 +60,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.EndorsementBridge
                 GrantType = "client_credentials",
                 Scope = "pl-webforms-sso",
                 EndmtEffDate = request.EffectiveDate.Value,
-                IsQuoteOlnyEndorsement = request.IsQuoteOnly.Value,
+                IsQuoteOlnyEndorsement = request.IsQuoteOnly.GetValueOrDefault(),
                 EndorsementType = request.Type,
                 IsMasterAgent = user.Claims.HasFlag(UserClaim.InternalAgent)
             }));

@@ -80,6 +80,15 @@ public class DownloadIdCardWorker
         if (RequestedIdCards.ContainsKey(unitNumber) && RequestedIdCards[unitNumber].State == BackgroundServiceState.Complete)
         {
             var response = await _downloadIdCardService.DownloadGeneratedIdCardAsync(RequestedIdCards[unitNumber].JobId);
+            if (response.Value?.DocumentByteStream == null)
+            {
+                await (IdCardFailed?.Invoke(new IdCardDownloadEventArgs
+                {
+                    UnitNumber = unitNumber,
+                    Messages = new List<string> { SharedStrings.Get("DownloadIdCard:Error") }
+                }) ?? Task.CompletedTask);
+                return;
+            }
             await (IdCardReady?.Invoke(new IdCardDownloadEventArgs
             {
                 UnitNumber = unitNumber,
@@ -129,7 +138,7 @@ public class DownloadIdCardWorker
         while (!cancellationToken.IsCancellationRequested)
         {
             var response = await _downloadIdCardService.DownloadGeneratedIdCardAsync(RequestedIdCards[unitNumber].JobId);
-            if (response.Value.DocumentByteStream != null)
+            if (response.Value?.DocumentByteStream != null)
             {
                 RequestedIdCards[unitNumber] = new IdCardDownloadStatus
                 {

@@ -59,11 +59,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.IdCards
             }
 
             #region === Handel response ===
-            IsBusy = response.Successful;
+            IsBusy = false;
             Messages = new ObservableCollection<string>(response.Messages);
             #endregion
 
-            return IsBusy;
+            return response.Successful;
         }
 
         public async Task<ValueResponse<GeneratedIdCardModel>> InitializeAsync(IPolicy policy, int unitNumber)

@@ -192,7 +192,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
                     UserName = apiResponse.Content.LoginInfo?.UserName,
                     PolicyNumber = apiResponse.Content.LoginInfo?.PolicyNumbers.First(),
                     EmailAddress = apiResponse.Content.LoginInfo?.EmailAddress,
-                    EmployeeNumber = apiResponse.Content.LoginInfo.EmployeeNumber ?? 0,
+                    EmployeeNumber = apiResponse.Content.LoginInfo?.EmployeeNumber ?? 0,
                     Claims = claims
                 };
 

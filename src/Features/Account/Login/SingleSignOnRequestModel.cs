@@ -48,6 +48,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
                 
             }
 
+            IsBusy = false;
             return response.Successful;
         }
 
@@ -74,6 +75,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
                 
             }
 
+            IsBusy = false;
             return response.Successful;
         }
 
@@ -100,6 +102,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Login
                 
             }
 
+            IsBusy = false;
             return response.Successful;
         }
 

@@ -51,9 +51,7 @@ public class AccountRegisterTests
         register.RequestModel.Password = "Summer#2026ab";
 
         Assert.True(await register.ValidateRegistrationInfoAsync("NGIC"));
-        var confirm = services.GetRequiredService<IRegisterViewModel>();
-        confirm.RequestModel = register.RequestModel;
-        Assert.True(await confirm.RegisterUserAsync("NGIC"));
+        Assert.True(await register.RegisterUserAsync("NGIC"));
 
         var login = services.GetRequiredService<ILoginViewModel>();
         login.RequestModel = register.RequestModel.AsLoginRequestModel();

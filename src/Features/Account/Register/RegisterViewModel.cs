@@ -101,10 +101,10 @@ public class RegisterViewModel : BaseViewModel, IRegisterViewModel
         
         var response = await _registerService.ValidateRegistrationInfoAsync(RequestModel);
 
-        IsBusy = response.Successful;
+        IsBusy = false;
         Messages = new ObservableCollection<string>(response.Messages);
 
-        return IsBusy;
+        return response.Successful;
     }
 
     public async Task<bool> RegisterUserAsync(string appName = "", bool allowAlternateBrand = false)

@@ -336,7 +336,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             policy.PolicyId = entity.CoreDetails.PolicyId!.Value;
             policy.EndorsementNumber = entity.LatestEndorsementInformation?.EndorsementNumber;
             policy.EndorsementEffectiveDate = entity.LatestEndorsementInformation?.EffectiveDate;
-            policy.FirmId = entity.CoreDetails.FirmId!.Value;
+            policy.FirmId = entity.CoreDetails.FirmId;
             policy.Suffix = entity.CoreDetails.PolicySuffix;
             policy.Product = entity.CoreDetails.Product;
             policy.SubProduct = entity.CoreDetails.SubProduct;

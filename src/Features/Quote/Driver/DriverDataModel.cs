@@ -610,7 +610,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote.Driver
                 Id = businessEntity.Id,
                 FirstName = businessEntity.FirstName,
                 LastName = businessEntity.LastName,
-                DateOfBirth = businessEntity.DateOfBirth.Value,
+                DateOfBirth = businessEntity.DateOfBirth,
                 Age = businessEntity.Age,
                 DriverStatus = businessEntity.DriverStatus,
                 LicenseStatus = businessEntity.LicenseStatus,

@@ -14,6 +14,7 @@ public class ComplexityValidationAttribute: RequiredAttribute
     protected override ValidationResult? IsValid(object? value, ValidationContext validationContext)
     {
         var validators = value as IList<ComplexityValidation>;
+        if (validators is null) return base.IsValid(value, validationContext);
         var condition = validators!.Any(v => v.Validator() != ExpectedValue);
         if (!condition) return ValidationResult.Success;
         return new ValidationResult(ErrorMessage, new[] { validationContext.MemberName });

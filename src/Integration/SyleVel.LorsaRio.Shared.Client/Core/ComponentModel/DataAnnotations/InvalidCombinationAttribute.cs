@@ -26,10 +26,10 @@ public class InvalidCombinationAttribute : ValidationAttribute
         var instance = validationContext.ObjectInstance;
         
         var currentPropertyValue =
-            instance.GetType().GetProperty(PropertyName)!.GetValue(instance, null)!.ToString();
+            instance.GetType().GetProperty(PropertyName)!.GetValue(instance, null)?.ToString();
 
         if (currentPropertyValue == PropertyValue.ToString() &&
-            value!.ToString() == Value!.ToString())
+            value?.ToString() == Value?.ToString())
             return new ValidationResult(ErrorMessage, new[] { validationContext.MemberName });
         
         return ValidationResult.Success;

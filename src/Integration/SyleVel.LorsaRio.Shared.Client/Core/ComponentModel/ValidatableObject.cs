@@ -141,7 +141,8 @@ public class ValidatableObject : BindableObject, INotifyDataErrorInfo
 
     public virtual IEnumerable<ValidationResult> Validate()
     {
-        ValidationResults.Clear();
+        foreach (var propertyName in ValidationResults.Keys.ToList())
+            RemoveErrorsByPropertyName(propertyName);
         ValidationResultKeys.Clear();
         var validationResults = new List<(ValidationResult results, ValidationAttribute? attribute)>();
 

@@ -278,7 +278,7 @@ public class EndorsementService : BaseService, IEndorsementService
     {
         var obj = new PatchDocument
         {
-            Path = "Name",
+            Path = "AdditionalInterestType",
             Operation = "Replace",
             Value = interestType
         };

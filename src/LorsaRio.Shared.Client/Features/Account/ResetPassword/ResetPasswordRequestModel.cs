@@ -118,7 +118,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword
                   ErrorMessageResourceName = "Validation_ResetPasswordRequestModel_DateOfBirthRequired")]
         public DateTime? DateOfBirth
         {
-            get { return _yearOfBirth.HasValue && _monthOfBirth.HasValue && _dayOfBirth.HasValue ? new DateTime(_yearOfBirth.Value, _monthOfBirth.Value, _dayOfBirth.Value) : null; }
+            get { return _yearOfBirth.HasValue && _monthOfBirth.HasValue && _dayOfBirth.HasValue && _dayOfBirth.Value <= DateTime.DaysInMonth(_yearOfBirth.Value, _monthOfBirth.Value) ? new DateTime(_yearOfBirth.Value, _monthOfBirth.Value, _dayOfBirth.Value) : null; }
             set
             {
                 if (value.HasValue &&

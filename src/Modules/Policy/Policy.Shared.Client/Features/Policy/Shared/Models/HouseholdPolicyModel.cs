@@ -65,7 +65,7 @@ public class HouseholdPolicyModel : PolicyModel, IFromBusinessEntity<PolicyRespo
 			BusinessName = policy.SubData.BusinessName,
 			AgentDetails = AgentDetailsModel.FromBusinessEntity(policy.AgentDetails),
 			Vehicles = policy.Vehicles?.Select(v => VehicleModel.FromBusinessEntity(v)).Where(v => v.IsRemoved == false).ToList() ?? [],
-			Drivers = policy.Drivers?.Where(d => !d.TransactionCode!.Contains("x", StringComparison.OrdinalIgnoreCase)).Select(d => DriverModel.FromBusinessEntity(d)).ToList() ?? [],
+			Drivers = policy.Drivers?.Where(d => d.TransactionCode?.Contains("x", StringComparison.OrdinalIgnoreCase) != true).Select(d => DriverModel.FromBusinessEntity(d)).ToList() ?? [],
 			LineOfBusinesses = policy.LineOfBusinesses?.Select(d => LineOfBusinessesModel.FromBusinessEntity(d)).ToList() ?? [],
 			DocumentDeliveryMethod = string.IsNullOrEmpty(policy.SubData.PreferredMailDocuments) ? policy.SubData.DocumentDeliveryMethod : policy.SubData.PreferredMailDocuments,
 			Discounts = policy.PolicyDiscounts?.Select(d => DiscountModel.FromBusinessEntity(d)).Where(d => !d.IsRemoved)?.ToList() ?? [],

@@ -343,6 +343,14 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Quote
                 return await _quoteApi.GetLoadQuoteDataAsync(request);
             });
 
+            if (!IsValidResponse(response))
+            {
+                return new QuoteResponse<GetQuoteDataResponse>
+                {
+                    Successful = false
+                };
+            }
+
             return new QuoteResponse<GetQuoteDataResponse>
             {
                 Successful = response.Content.Successful,

@@ -10,6 +10,7 @@ public class AutoPayRequestModel : PaymentMethodModel
     private int _draftDay;
     private bool _acceptTerms;
     [Required(ErrorMessageResourceName = nameof(Strings.Validation_AutoPayRequestModel_DraftDayRequired), ErrorMessageResourceType = typeof(Strings))]
+    [Range(1, int.MaxValue, ErrorMessageResourceName = nameof(Strings.Validation_AutoPayRequestModel_DraftDayRequired), ErrorMessageResourceType = typeof(Strings))]
     public int DraftDay
     {
         get => _draftDay;

@@ -1,5 +1,6 @@
 using SyleVel.LorsaRio.Models.BusinessEntity.Endorsements;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
+using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;
 using SyleVel.LorsaRio.Shared.Client.Resources;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -26,7 +27,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
         public ObservableCollection<EndorsementCoverageInfo> _userInputCoverage { get; set; } = new ObservableCollection<EndorsementCoverageInfo>();
         public List<EndorsementCoverageInfo> Coverages;
 
-        [Required(ErrorMessageResourceName = "Validation_YourRateRequestModel_ChangeAuthorizedRequired", ErrorMessageResourceType = typeof(Strings))]
+        [BooleanRequired(true, ErrorMessageResourceName = "Validation_YourRateRequestModel_ChangeAuthorizedRequired", ErrorMessageResourceType = typeof(Strings))]
         public bool ChangesAuthorized
         {
             get => _changesAuthorized;

@@ -118,7 +118,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
             Members = entity.Product.Members?.Select(m => MemberModel.FromBusinessEntity(m)).ToList() ?? [],
             Beneficiaries = entity.Product.Beneficiaries?.Select(b =>
             {
-                var benInfo = entity.Product.Members.FirstOrDefault(m => m.PersonId == b.PersonId);
+                var benInfo = entity.Product.Members?.FirstOrDefault(m => m.PersonId == b.PersonId);
                 return benInfo is not null ? MemberModel.FromBusinessEntity(benInfo) : MemberModel.FromBusinessEntity(b);
             })?.ToList() ?? [],
             Coverages = entity.Product.Coverages?.Select(c => CoverageModel.FromBusinessEntity(c)).ToList() ?? [],

@@ -26,8 +26,8 @@ public class MortgageBillStructureModel : IFromBusinessEntity<StructureWithMortg
 			BarcodeNumber = entity.BarcodeNumber,
 			MortgageCompanyName = entity.MortgageCompanyName,
 			PropertyAddress = entity.PropertyAddress,
-			StructureId = entity.StructureId.Value,
-			AmountDue = (decimal)entity.AmountDue.Value,
+			StructureId = entity.StructureId.GetValueOrDefault(),
+			AmountDue = (decimal?)entity.AmountDue,
 			LoanNumber = entity.LoanNumber,
 		};
 	}

@@ -99,7 +99,13 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Paperless.Enroll
                     return false;
                 }
                 RequestModel.PolicyNumber = policy.PolicyNumber;
-                await _updateEmailAddressService.UpdateEmailAddressAsync(RequestModel);
+                var updateResponse = await _updateEmailAddressService.UpdateEmailAddressAsync(RequestModel);
+                if (!updateResponse.Successful)
+                {
+                    Messages = new ObservableCollection<string>(updateResponse.Messages);
+                    IsBusy = false;
+                    return false;
+                }
                 await _stateManagerContainer.Session.SetAsync(StateKey.PaperlessEmailAddressUpdatedValue, RequestModel.EmailAddress);
             }
             GenericResponse response;

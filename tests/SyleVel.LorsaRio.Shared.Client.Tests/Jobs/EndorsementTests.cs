@@ -89,10 +89,8 @@ public class EndorsementTests
 
         (vehicle.Page, vehicle.OwnershipStatus, vehicle.PrimaryUse, vehicle.AntiTheft) = (AddVehicleViewModel.CurrentPage.AddVehicle, "F", "P", "N");
         Assert.True(await addVehicle.SubmitAsync());
-        var historyPage = services.GetRequiredService<AddVehicleViewModel>();
-        await historyPage.InitializeAsync();
-        historyPage.RequestModel.AddVehicleRequestModel.Page = AddVehicleViewModel.CurrentPage.VehicleHistory;
-        Assert.True(await historyPage.SubmitAsync());
+        vehicle.Page = AddVehicleViewModel.CurrentPage.VehicleHistory;
+        Assert.True(await addVehicle.SubmitAsync());
         var added = (await FinishAndReadPolicyAsync(services, addVehicle.RequestModel.BundleKey)).Vehicles.Last();
         Assert.Equal(("4T1B11HK5NU000003", "2022 Toyota Camry 4D Sedan", 3), (added.VehicleIdentificationNumber, added.FullName, added.UnitNumber));
         Assert.Equal([("Main Street Auto Loans", "LH")], added.AdditionalInterests.Select(i => (i.Name, i.InterestType)));

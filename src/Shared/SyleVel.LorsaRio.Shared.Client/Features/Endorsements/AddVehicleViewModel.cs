@@ -118,6 +118,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
                         Messages = new(addVehicleResponse.Messages);
                     }
 
+                    IsBusy = false;
                     return addVehicleResponse.Successful;
 
                 case CurrentPage.VehicleHistory:
@@ -137,9 +138,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
                             Messages = new(requestEndorsementResponse.Messages);
                         }
 
+                        IsBusy = false;
                         return requestEndorsementResponse.Successful;
             }
 
+            IsBusy = false;
             return false;
         }
 
@@ -224,10 +227,10 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
 
             var response = await _lookupService.GetLienholdersAsync("bank");
 
-            LienholderList = response.Value.Content;
-
             if (response.Successful)
             {
+                LienholderList = response.Value.Content;
+
                 var responseU = await _lookupService.GetLienholdersAsync("union");
                 if (responseU.Successful)
                 {

@@ -101,7 +101,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Profile
 					if (!IsValidResponse(removeResponse) || !removeResponse.Content.Successful)
 					{
 						result.Successful = false;
-						result.Messages.AddRange(removeResponse.Content.Messages);
+						if (removeResponse.Content?.Messages != null)
+							result.Messages.AddRange(removeResponse.Content.Messages);
 					}
 				}
 				else
@@ -128,7 +129,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Profile
 					if (!IsValidResponse(updateResponse) || !updateResponse.Content.Successful)
 					{
 						result.Successful = false;
-						result.Messages.AddRange(updateResponse.Content.Messages);
+						if (updateResponse.Content?.Messages != null)
+							result.Messages.AddRange(updateResponse.Content.Messages);
 					}
 				}
 			}
@@ -164,7 +166,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Profile
 						if (!IsValidResponse(removeResponse) || !removeResponse.Content.Successful)
 						{
 							result.Successful = false;
-							result.Messages.Add($"Failed to remove email address for {driver.FirstName}: {removeResponse.Content.Messages.First()}");
+							result.Messages.Add($"Failed to remove email address for {driver.FirstName}: {removeResponse.Content?.Messages?.FirstOrDefault()}");
 						}
 					}
 					else
@@ -190,7 +192,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Profile
 						if (!IsValidResponse(response) || !response.Content.Successful)
 						{
 							result.Successful = false;
-							result.Messages.Add($"Failed to update email address for {driver.FirstName}: {response.Content.Messages.First()}");
+							result.Messages.Add($"Failed to update email address for {driver.FirstName}: {response.Content?.Messages?.FirstOrDefault()}");
 						}
 					}
 				}

@@ -195,6 +195,9 @@ public class UnderwritingDataModel : ValidatableObject, IFromBusinessEntity<Quot
         {
             IsCurrentlyInsured = businessEntity.IsCurrentlyInsured,
             UWQuestionDisplay = businessEntity.UWQuestionDisplay,
+            PolicyStartMonth = businessEntity.PolicyStartMonth,
+            PolicyStartDay = businessEntity.PolicyStartDay,
+            PolicyStartYear = businessEntity.PolicyStartYear,
             PolicyDate = businessEntity.PolicyDate,
             SSN = businessEntity.SSN,
             PriorLiabilityLimits = businessEntity.PriorLiabilityLimits,

@@ -27,10 +27,10 @@ public class ProfileViewModel : BaseViewModel, IProfileViewModel
     protected readonly StateManagerContainer _state;
     protected readonly IFeatureManager _featureManager;
 
-    protected List<SimpleChangeTracker<PhoneNumberModel>> TrackedPolicyPhoneNumbers { get; set; }
-    protected List<SimpleChangeTracker<PhoneNumberModel>> TrackedDriverPhoneNumbers { get; set; }
+    protected List<SimpleChangeTracker<PhoneNumberModel>> TrackedPolicyPhoneNumbers { get; set; } = new List<SimpleChangeTracker<PhoneNumberModel>>();
+    protected List<SimpleChangeTracker<PhoneNumberModel>> TrackedDriverPhoneNumbers { get; set; } = new List<SimpleChangeTracker<PhoneNumberModel>>();
     protected List<PhoneNumberModel> AllPhoneNumbers => TrackedDriverPhoneNumbers.Concat(TrackedPolicyPhoneNumbers).Select(p => p.Get()).ToList();
-    protected List<OptOutModel> TrackedTextingPreferences { get; set; }
+    protected List<OptOutModel> TrackedTextingPreferences { get; set; } = new List<OptOutModel>();
     public ProfileViewModel(
         IProfileService profileService,
         IServiceOrchestrator serviceOrchestrator,
@@ -56,7 +56,7 @@ public class ProfileViewModel : BaseViewModel, IProfileViewModel
     public PhoneNumberModel Phone3 { get; set; }
     public OptOutModel Phone3Campaigns { get; set; }
 
-    public List<(DriverModel, PhoneNumberModel, OptOutModel)> DisplayedDrivers => Policy is PolicyModel && (Policy.Flags.IsIndividualCV || Policy.Product != "CV") && Phone1.Type.Equals(PhoneType.Cell.ToString())
+    public List<(DriverModel, PhoneNumberModel, OptOutModel)> DisplayedDrivers => Policy is PolicyModel && (Policy.Flags.IsIndividualCV || Policy.Product != "CV") && Phone1?.Type.Equals(PhoneType.Cell.ToString()) == true
                                                                                     ? AdditionalDrivers.Skip(1).ToList()
                                                                                     : AdditionalDrivers;
 
@@ -88,7 +88,7 @@ public class ProfileViewModel : BaseViewModel, IProfileViewModel
 
     protected void ReconcileTextCampaignPreferences()
     {
-        if (Phone1Campaigns.PhoneType == (int)PhoneType.Cell)
+        if (Phone1Campaigns.PhoneType == (int)PhoneType.Cell && AdditionalDrivers.Any(d => d.Item3.UnitId == 1))
         {
             var driverPreference = AdditionalDrivers.Where(d => d.Item3.UnitId == 1)
                                             .First().Item3;

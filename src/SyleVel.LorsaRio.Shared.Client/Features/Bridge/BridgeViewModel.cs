@@ -33,9 +33,9 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Bridge
             {
                 BridgeUrl = response.Value;
             }
-            IsBusy = response.Successful;
+            IsBusy = false;
             Messages = new ObservableCollection<string>(response.Messages);
-            return IsBusy;
+            return response.Successful;
         }
     }
 }

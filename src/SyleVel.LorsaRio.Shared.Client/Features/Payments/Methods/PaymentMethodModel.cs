@@ -81,7 +81,7 @@ public class PaymentMethodModel : ValidatableObject
     [FutureDateIf(nameof(Type), "card", ErrorMessageResourceName = nameof(Strings.Validation_PaymentMethodModel_ExpirationDateRequired), ErrorMessageResourceType = typeof(Strings))]
     public DateTime? ExpirationDate
     {
-        get => string.IsNullOrEmpty(ExpirationMonth) || string.IsNullOrEmpty(ExpirationYear) ? null : new DateTime(int.Parse(ExpirationYear), int.Parse(ExpirationMonth), 1);
+        get => int.TryParse(ExpirationYear, out var year) && int.TryParse(ExpirationMonth, out var month) && month is >= 1 and <= 12 && year is >= 1 and <= 9999 ? new DateTime(year, month, 1) : null;
         set
         {
             ExpirationMonth = value?.Month.ToString();
@@ -89,7 +89,7 @@ public class PaymentMethodModel : ValidatableObject
         }
     }
 
-    public bool? IsExpired => ExpirationDate == null ? null : ExpirationDate <= DateTime.Today;
+    public bool? IsExpired => ExpirationDate == null ? null : ExpirationDate < new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 
     [RequiredIf(nameof(Type), "card", ErrorMessageResourceName = nameof(Strings.Validation_PaymentMethodModel_SecurityCodeRequired), ErrorMessageResourceType = typeof(Strings))]
     [Cvv("Please enter a valid CVV (Credit Card Verification Value).")]

@@ -26,6 +26,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.StoreLocator
         public double DistanceInMiles { get;set; }
         public string FriendlyAddress {
           get { 
+                if (Address == null) return string.Empty;
                 return $"{Address.Address}, {Address.City}, {Address.State} {Address.ZipCode}";
             }
         }

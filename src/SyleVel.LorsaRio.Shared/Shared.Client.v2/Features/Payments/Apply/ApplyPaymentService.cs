@@ -54,7 +54,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _paymentApi.ApplyCreditCardReinstatementPaymentAsync(new ApplyReinstatementCreditCardPaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
                         IsQuickPay = payment.IsQuickPay,
                         CreditCardPaymentInfo = cardInfo,
@@ -78,7 +78,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _paymentApi.ApplyCreditCardPaymentAndSaveMethodAsync(new ApplyCreditCardSavePaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         CustomerPayDefault = payment.Method.SetAsDefault,
                         CustomerPaySave = payment.Method.Id == Guid.Empty && payment.Method.SavePaymentMethod,
                         CustomerPayID = payment.Method.Id,
@@ -91,7 +91,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _paymentApi.ApplyCreditCardPaymentAsync(new ApplyCreditCardPaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
                         IsQuickPay = payment.IsQuickPay,
                         CreditCardPaymentInfo = cardInfo,
@@ -123,7 +123,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _paymentApi.ApplyECheckReinstatementPaymentAsync(new ApplyReinstatementECheckPaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
                         IsQuickPay = payment.IsQuickPay,
                         ECheckPaymentInfo = checkInfo,
@@ -147,7 +147,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _paymentApi.ApplyECheckPaymentAndSaveMethodAsync(new ApplyECheckSavePaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         CustomerPayDefault = payment.Method.SetAsDefault,
                         CustomerPaySave = payment.Method.Id == Guid.Empty && payment.Method.SavePaymentMethod,
                         CustomerPayID = payment.Method.Id,
@@ -160,7 +160,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _paymentApi.ApplyECheckPaymentAsync(new ApplyECheckPaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
                         IsQuickPay = payment.IsQuickPay,
                         ECheckPaymentInfo = checkInfo
@@ -203,7 +203,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _endorsementApi.ApplyCreditCardSavePayment(new ApplyCreditCardSavePaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
                         IsQuickPay = payment.IsQuickPay,
                         CreditCardPaymentInfo = cardInfo,
@@ -218,7 +218,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _endorsementApi.ApplyCreditCardPayment(new ApplyCreditCardPaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
                         IsQuickPay = payment.IsQuickPay,
                         CreditCardPaymentInfo = cardInfo,
@@ -252,7 +252,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _endorsementApi.ApplyCheckSavePayment(new ApplyECheckSavePaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         CustomerPayDefault = payment.Method.SetAsDefault,
                         CustomerPaySave = payment.Method.Id == Guid.Empty && payment.Method.SavePaymentMethod,
                         CustomerPayID = payment.Method.Id,
@@ -267,7 +267,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply
                 {
                     r = await _wrap.ExAsync(async () => await _endorsementApi.ApplyCheckPayment(new ApplyECheckPaymentRequest
                     {
-                        PolicyId = payment.PolicyId == 0 ? policy.PolicyId : payment.PolicyId!.Value,
+                        PolicyId = (payment.PolicyId ?? 0) == 0 ? policy.PolicyId : payment.PolicyId!.Value,
                         Product = policy.Product,
                         IsQuickPay = payment.IsQuickPay,
                         ECheckPaymentInfo = checkInfo,

@@ -187,7 +187,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Account.Register
         {
             get
             {
-                if (_yearOfBirth != null && _monthOfBirth != null && _dayOfBirth != null)
+                if (_yearOfBirth != null && _monthOfBirth != null && _dayOfBirth != null
+                    && _dayOfBirth <= DateTime.DaysInMonth((int)_yearOfBirth, (int)_monthOfBirth))
                 {
                     return new DateTime((int)_yearOfBirth, (int)_monthOfBirth, (int)_dayOfBirth);
                 }

@@ -78,11 +78,11 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.EndorsementBridge
                 this.BridgeUrl = response.Value;
             }
 
-            this.IsBusy = response.Successful;
+            this.IsBusy = false;
 
             this.Messages = new (response.Messages);
 
-            return this.IsBusy;
+            return response.Successful;
         }
     }
 }

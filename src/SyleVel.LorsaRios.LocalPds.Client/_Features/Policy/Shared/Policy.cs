@@ -122,7 +122,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Policy.Shared
 				PolicyNumber = policyInfo.CoreDetails.PolicyNumber,
 				QuoteNumber = policyInfo.CoreDetails.QuoteNumber ?? 0,
 				PolicyId = (int)policyInfo.CoreDetails.PolicyId!,
-				FirmId = (int)policyInfo.CoreDetails.FirmId!,
+				FirmId = policyInfo.CoreDetails.FirmId,
 				Suffix = policyInfo.CoreDetails.PolicySuffix,
 				Product = policyInfo.CoreDetails.Product,
 				SubProduct = policyInfo.CoreDetails.SubProduct,

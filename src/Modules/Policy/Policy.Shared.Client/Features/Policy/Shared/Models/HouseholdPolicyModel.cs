@@ -42,7 +42,7 @@ public class HouseholdPolicyModel : PolicyModel, IFromBusinessEntity<PolicyRespo
 			QuoteNumber = policy.CoreDetails.QuoteNumber ?? 0,
 			PolicyId = policy.CoreDetails.PolicyId!.Value,
 			EndorsementNumber = policy.LatestEndorsementInformation?.EndorsementNumber,
-			FirmId = policy.CoreDetails.FirmId!.Value,
+			FirmId = policy.CoreDetails.FirmId,
 			Suffix = policy.CoreDetails.PolicySuffix,
 			Product = policy.CoreDetails.Product,
 			SubProduct = policy.CoreDetails.SubProduct,

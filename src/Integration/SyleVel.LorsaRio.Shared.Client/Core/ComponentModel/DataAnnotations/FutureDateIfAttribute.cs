@@ -26,7 +26,7 @@ public class FutureDateIfAttribute: ValidationAttribute
 
         if (currentPropertyValue == PropertyValue!.ToString())
         {
-            if ((DateTime)value <= DateTime.Today)
+            if ((DateTime)value < new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1))
                 return new ValidationResult(ErrorMessage, new[] { validationContext.MemberName });
             return ValidationResult.Success;
         }

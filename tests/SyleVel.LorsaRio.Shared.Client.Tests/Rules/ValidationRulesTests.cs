@@ -3,6 +3,7 @@ using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.QuickPay;
 using SyleVel.LorsaRio.Shared.Client.Features.Account.Register;
+using SyleVel.LorsaRio.Shared.Client.Features.Account.ResetPassword;
 using SyleVel.LorsaRio.Shared.Client.Features.Endorsements;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.Apply;
 using SyleVel.LorsaRio.Shared.Client.Features.Payments.AutoPay;
@@ -117,6 +118,25 @@ public class ValidationRulesTests
         var model = new PaymentMethodModel { Type = "card", ExpirationMonth = "1", ExpirationYear = year };
 
         AssertErrors(model, nameof(model.ExpirationDate), message, key);
+    }
+
+    [Fact]
+    public void A_card_that_expires_this_month_is_valid_and_not_expired()
+    {
+        var model = new PaymentMethodModel { Type = "card", ExpirationMonth = DateTime.Today.Month.ToString(), ExpirationYear = DateTime.Today.Year.ToString() };
+
+        AssertErrors(model, nameof(model.ExpirationDate), null, null);
+        Assert.False(model.IsExpired);
+    }
+
+    [Fact]
+    public void A_date_of_birth_on_a_day_the_month_lacks_is_no_date()
+    {
+        var addDriver = new AddDriverRequestModel { YearOfBirth = 1990, MonthOfBirth = 4, DayOfBirth = 31 };
+        var register = new RegisterRequestModel { YearOfBirth = 1990, MonthOfBirth = 4, DayOfBirth = 31 };
+        var resetPassword = new ResetPasswordRequestModel { YearOfBirth = 1990, MonthOfBirth = 4, DayOfBirth = 31 };
+
+        Assert.Equal(new DateTime?[] { null, null, null }, new[] { addDriver.DateOfBirth, register.DateOfBirth, resetPassword.DateOfBirth });
     }
 
     [Theory]

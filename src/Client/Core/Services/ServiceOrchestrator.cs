@@ -249,10 +249,10 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.Services
             if (terms is null || policy is null)
                 return GenericFailureResponse<GenericResponse>();
 
-            var terms1 = terms.GroupBy(t => t.PolicyTerm) // this effectively orders the items by Issued Date ascending
+            var distinctTerms = terms.GroupBy(t => t.PolicyTerm) // this effectively orders the items by Issued Date ascending
                 .Select(t => t.First());    // select the first/oldest - they're all the same data to us...
                                             // saves a few service/adjust calls not fetching data we don't need (or, worse, overwriting our current info with months-old info)
-            foreach (var term in terms1)
+            foreach (var term in distinctTerms)
             {
                 var billingDetailsResponse = await _billingDetailsService.GetBillingDetailsAsync(term.PolicyId, policy.Product);
 
@@ -331,10 +331,10 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.Services
             // we don't mind multiple calls to this endpoint here since they also get all
             // the mortgage policies in the household :) but we don't want to call the
             // endpoint for each policy in the terms list.
-            var terms1 = terms.GroupBy(t => t.PolicyTerm)
+            var distinctTerms = terms.GroupBy(t => t.PolicyTerm)
                 .Select(t => t.First());
 
-            foreach (var term in terms1)
+            foreach (var term in distinctTerms)
             {
                 var mortgageBillStructure = await _householdService.GetMortgageBillStructures(term.PolicyId);
 

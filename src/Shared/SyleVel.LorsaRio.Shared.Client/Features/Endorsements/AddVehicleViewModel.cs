@@ -60,9 +60,9 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
             }
 
             externalListProvider.list = new System.Collections.Generic.List<string>();
-            foreach (VehicleModel myModel2 in Policy.AsPolicy().Vehicles)
+            foreach (VehicleModel vehicle in Policy.AsPolicy().Vehicles)
             {
-                externalListProvider.list.Add(myModel2.VehicleIdentificationNumber);
+                externalListProvider.list.Add(vehicle.VehicleIdentificationNumber);
             }
         }
 
@@ -95,23 +95,23 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
                     endorsementAddress.StateAbbreviation = policy.ContactInformation.GaragingAddress.State;
                     endorsementAddress.CountryAbbreviation = "US";
 
-                     var addVehicleRequest1 = new AddVehicleBundleRequest(RequestModel.BundleKey, RequestModel.QuoteNumber.Value);
-                    addVehicleRequest1.OwnershipStatus = RequestModel.AddVehicleRequestModel.OwnershipStatus;
-                    addVehicleRequest1.VehicleIdentificationNumber = RequestModel.AddVehicleRequestModel.Vin;
-                    addVehicleRequest1.Make = RequestModel.AddVehicleRequestModel.VehicleMake;
-                    addVehicleRequest1.Model = RequestModel.AddVehicleRequestModel.VehicleModel;
-                    addVehicleRequest1.Style = RequestModel.AddVehicleRequestModel.VehicleStyle;
-                    addVehicleRequest1.Year = RequestModel.AddVehicleRequestModel.VehicleYear.Value;
-                    addVehicleRequest1.VehicleType = "PPA";
-                    addVehicleRequest1.AnnualMileage = 10000;
-                    addVehicleRequest1.PrimaryUse = RequestModel.AddVehicleRequestModel.PrimaryUse;
-                    addVehicleRequest1.AntiTheft = RequestModel.AddVehicleRequestModel.AntiTheft;
-                    addVehicleRequest1.TitleStatus = "R";
-                    addVehicleRequest1.GaragingAddress = endorsementAddress;
-                    addVehicleRequest1.Category = "PPA";
-                    addVehicleRequest1.Description = "????";
+                     var addVehicleRequest = new AddVehicleBundleRequest(RequestModel.BundleKey, RequestModel.QuoteNumber.Value);
+                    addVehicleRequest.OwnershipStatus = RequestModel.AddVehicleRequestModel.OwnershipStatus;
+                    addVehicleRequest.VehicleIdentificationNumber = RequestModel.AddVehicleRequestModel.Vin;
+                    addVehicleRequest.Make = RequestModel.AddVehicleRequestModel.VehicleMake;
+                    addVehicleRequest.Model = RequestModel.AddVehicleRequestModel.VehicleModel;
+                    addVehicleRequest.Style = RequestModel.AddVehicleRequestModel.VehicleStyle;
+                    addVehicleRequest.Year = RequestModel.AddVehicleRequestModel.VehicleYear.Value;
+                    addVehicleRequest.VehicleType = "PPA";
+                    addVehicleRequest.AnnualMileage = 10000;
+                    addVehicleRequest.PrimaryUse = RequestModel.AddVehicleRequestModel.PrimaryUse;
+                    addVehicleRequest.AntiTheft = RequestModel.AddVehicleRequestModel.AntiTheft;
+                    addVehicleRequest.TitleStatus = "R";
+                    addVehicleRequest.GaragingAddress = endorsementAddress;
+                    addVehicleRequest.Category = "PPA";
+                    addVehicleRequest.Description = "????";
 
-                    var addVehicleResponse = await _endorsementService.AddVehicleAsync(addVehicleRequest1);
+                    var addVehicleResponse = await _endorsementService.AddVehicleAsync(addVehicleRequest);
 
                     if (!addVehicleResponse.Successful)
                     {
@@ -123,15 +123,15 @@ namespace SyleVel.LorsaRio.Shared.Client.Features.Endorsements
 
                 case CurrentPage.VehicleHistory:
 
-                         var addVehicleRequest = new VehicleHistoryBundleRequest();
+                         var vehicleHistoryRequest = new VehicleHistoryBundleRequest();
 
-                        addVehicleRequest.QuoteNumber =RequestModel.QuoteNumber.Value;
-                        addVehicleRequest.BundleKey = RequestModel.BundleKey;
-                        addVehicleRequest.HasAccident =RequestModel.AddVehicleRequestModel.HasHadAccident;
-                        addVehicleRequest.HasBrandedTitle = RequestModel.AddVehicleRequestModel.HasSalvageTitle;
+                        vehicleHistoryRequest.QuoteNumber =RequestModel.QuoteNumber.Value;
+                        vehicleHistoryRequest.BundleKey = RequestModel.BundleKey;
+                        vehicleHistoryRequest.HasAccident =RequestModel.AddVehicleRequestModel.HasHadAccident;
+                        vehicleHistoryRequest.HasBrandedTitle = RequestModel.AddVehicleRequestModel.HasSalvageTitle;
 
 
-                        var requestEndorsementResponse = await _endorsementService.AddVehicleHistoryAsync(addVehicleRequest);
+                        var requestEndorsementResponse = await _endorsementService.AddVehicleHistoryAsync(vehicleHistoryRequest);
 
                         if (!requestEndorsementResponse.Successful)
                         {

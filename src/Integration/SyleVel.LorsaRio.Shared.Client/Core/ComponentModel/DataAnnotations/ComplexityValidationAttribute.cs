@@ -15,7 +15,7 @@ public class ComplexityValidationAttribute: RequiredAttribute
     {
         var validators = value as IList<ComplexityValidation>;
         if (validators is null) return base.IsValid(value, validationContext);
-        var condition = validators!.Any(v => v.Validator() != ExpectedValue);
+        var condition = validators.Any(v => v.Validator() != ExpectedValue);
         if (!condition) return ValidationResult.Success;
         return new ValidationResult(ErrorMessage, new[] { validationContext.MemberName });
     }

@@ -27,7 +27,7 @@ public class MortgageBillStructureModel : IFromBusinessEntity<StructureWithMortg
 			MortgageCompanyName = entity.MortgageCompanyName,
 			PropertyAddress = entity.PropertyAddress,
 			StructureId = entity.StructureId.GetValueOrDefault(),
-			AmountDue = (decimal?)entity.AmountDue,
+			AmountDue = entity.AmountDue,
 			LoanNumber = entity.LoanNumber,
 		};
 	}

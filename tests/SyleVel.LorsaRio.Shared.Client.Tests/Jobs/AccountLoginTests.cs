@@ -114,8 +114,10 @@ public class AccountLoginTests
     {
         await using var backEnd = await BackEnd.StartAsync();
         using var services = backEnd.Services();
+        var singleSignOn = services.GetRequiredService<ISingleSignOnViewModel>();
 
-        Assert.True(await services.GetRequiredService<ISingleSignOnViewModel>().SingleSignOnAsync(new() { AccessToken = "sso-jdoe-token", InstanceId = "member-portal" }));
+        Assert.False(await singleSignOn.SingleSignOnAsync(new() { AccessToken = "expired-token", InstanceId = "member-portal" }));
+        Assert.True(await singleSignOn.SingleSignOnAsync(new() { AccessToken = "sso-jdoe-token", InstanceId = "member-portal" }));
 
         var session = services.GetRequiredService<StateManagerContainer>().Session;
         var user = await session.GetAsync<AuthenticatedUserModel>(StateKey.User);

@@ -156,15 +156,17 @@ namespace LorsaRio.Api.Routes
                 return account == null ? Results.NotFound() : Results.Text(account.UserName);
             });
 
-            app.MapGet("/Account/EncryptPasswordAsString", (string password) =>
+            app.MapPost("/Account/EncryptPasswordAsString", async (HttpRequest request) =>
             {
+                var password = await new StreamReader(request.Body).ReadToEndAsync();
                 return string.IsNullOrEmpty(password)
                     ? Results.BadRequest()
                     : Results.Text(Convert.ToBase64String(Encoding.UTF8.GetBytes(password)));
             });
 
-            app.MapGet("/Account/DecryptPassword", (string encodedPassword) =>
+            app.MapPost("/Account/DecryptPassword", async (HttpRequest request) =>
             {
+                var encodedPassword = await new StreamReader(request.Body).ReadToEndAsync();
                 var bytes = new byte[encodedPassword?.Length ?? 0];
                 return Convert.TryFromBase64String(encodedPassword ?? "", bytes, out var length) && length > 0
                     ? Results.Text(Encoding.UTF8.GetString(bytes, 0, length))

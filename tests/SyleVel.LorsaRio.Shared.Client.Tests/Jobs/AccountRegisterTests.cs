@@ -167,12 +167,25 @@ public class AccountRegisterTests
     public async Task EncryptedPasswordDecryptsToTheRawPassword()
     {
         await using var backEnd = await BackEnd.StartAsync();
-        using var services = await backEnd.LoginAsync();
+        var sent = new List<HttpRequestMessage>();
+        using var services = backEnd.Registrations()
+            .ConfigureHttpClientDefaults(client => client.AddHttpMessageHandler(() => new Recorder(sent)))
+            .BuildServiceProvider();
 
         var encrypted = await services.GetRequiredService<IAccountService>().EncryptPasswordAsync(BackEnd.Password);
 
         Assert.NotEqual(BackEnd.Password, encrypted);
         Assert.Equal(BackEnd.Password, await services.GetRequiredService<ILoginService>().DecryptPasswordAsync(encrypted));
+        Assert.DoesNotContain(sent, r => Uri.UnescapeDataString(r.RequestUri.Query).Contains(BackEnd.Password) || Uri.UnescapeDataString(r.RequestUri.Query).Contains(encrypted));
+    }
+
+    private sealed class Recorder(List<HttpRequestMessage> sent) : DelegatingHandler
+    {
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            sent.Add(request);
+            return base.SendAsync(request, cancellationToken);
+        }
     }
 
     [Fact]

@@ -53,8 +53,8 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.ApiContracts
         [Get("/Account/GetSelfServiceAccountInfoByPolicyNumber")]
         Task<ApiResponse<string>> GetAccountInfoAsync(string policyNumber);
 
-        [Get("/Account/DecryptPassword")]
-        Task<string> DecryptPasswordAsync(string encodedPassword);
+        [Post("/Account/DecryptPassword")]
+        Task<string> DecryptPasswordAsync([Body] string encodedPassword);
 
         [Get("/Policy/GetPolicyType")]
         Task<ApiResponse<PolicyTypeResponse>> GetPolicyTypeAsync(string policyNumber);

@@ -5,7 +5,7 @@ namespace SyleVel.LorsaRio.Shared.Client.Core.ApiContracts
 {
     public interface IAuthorizedAccountApi
     {
-        [Get("/Account/EncryptPasswordAsString")]
-        Task<string> EncryptPasswordAsync(string password);
+        [Post("/Account/EncryptPasswordAsString")]
+        Task<string> EncryptPasswordAsync([Body] string password);
     }
 }

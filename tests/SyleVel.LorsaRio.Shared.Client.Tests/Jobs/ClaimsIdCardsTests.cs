@@ -107,12 +107,12 @@ public class ClaimsIdCardsTests
         {
             var worker = services.GetRequiredService<DownloadIdCardWorker>();
             await worker.RequestIdCardAsync(policy, 0, unitNumber: 1, interval: 10);
-            await worker.RequestIdCardAsync(policy, 0, unitNumber: 2, interval: 10, maxAttempts: 1);
+            await worker.RequestIdCardAsync(policy, 0, unitNumber: 2, interval: 10, cancellationToken: new CancellationToken(true));
             await services.GetRequiredService<DownloadIdCardWorker>().InitializeAsync();
             await resumed.Task.WaitAsync(TimeSpan.FromSeconds(10));
             await worker.RequestIdCardAsync(policy, 0, unitNumber: 1, interval: 10);
 
-            Assert.Equal([$"1 ready: {CivicCard}", "2 failed: Unable to send Identification to your email address.", $"2 ready: {FordCard}", $"1 ready: {CivicCard}"], events);
+            Assert.Equal([$"1 ready: {CivicCard}", $"2 ready: {FordCard}", $"1 ready: {CivicCard}"], events);
             var status = await services.GetRequiredService<StateManagerContainer>().Session.GetAsync<Dictionary<int, IdCardDownloadStatus>>(StateKey.IdCardDownloadStatus);
             Assert.Equal([BackgroundServiceState.Complete, BackgroundServiceState.Complete], status.OrderBy(s => s.Key).Select(s => s.Value.State));
         }
@@ -120,6 +120,34 @@ public class ClaimsIdCardsTests
         {
             DownloadIdCardWorker.IdCardFailed -= onFailed;
             DownloadIdCardWorker.IdCardReady -= onReady;
+        }
+    }
+
+    [Fact]
+    public async Task WorkerThatGivesUpGeneratesANewCardOnTheNextRequest()
+    {
+        await using var backEnd = await BackEnd.StartAsync();
+        using var services = await backEnd.LoginAsync();
+        var policy = await services.GetRequiredService<IServiceOrchestrator>().GetDefaultPolicyAsync();
+        var events = new List<string>();
+        Func<IdCardDownloadEventArgs, Task> onRequested = e => { events.Add($"{e.UnitNumber} requested"); return Task.CompletedTask; };
+        Func<IdCardDownloadEventArgs, Task> onFailed = e => { events.Add($"{e.UnitNumber} failed: {string.Join(" ", e.Messages)}"); return Task.CompletedTask; };
+        DownloadIdCardWorker.IdCardRequested += onRequested;
+        DownloadIdCardWorker.IdCardFailed += onFailed;
+        try
+        {
+            var worker = services.GetRequiredService<DownloadIdCardWorker>();
+            await worker.RequestIdCardAsync(policy, 0, unitNumber: 2, interval: 10, maxAttempts: 1);
+            var status = await services.GetRequiredService<StateManagerContainer>().Session.GetAsync<Dictionary<int, IdCardDownloadStatus>>(StateKey.IdCardDownloadStatus);
+            await worker.RequestIdCardAsync(policy, 0, unitNumber: 2, interval: 10, maxAttempts: 1);
+
+            Assert.Empty(status);
+            Assert.Equal(["2 requested", "2 failed: Unable to send Identification to your email address.", "2 requested", "2 failed: Unable to send Identification to your email address."], events);
+        }
+        finally
+        {
+            DownloadIdCardWorker.IdCardRequested -= onRequested;
+            DownloadIdCardWorker.IdCardFailed -= onFailed;
         }
     }
 

@@ -159,6 +159,8 @@ public class DownloadIdCardWorker
 
             if (++attempts == maxAttempts)
             {
+                RequestedIdCards.Remove(unitNumber);
+                await SaveStateAsync();
                 await (IdCardFailed?.Invoke(new IdCardDownloadEventArgs
                 {
                     UnitNumber = unitNumber,

@@ -1,3 +1,5 @@
+using System.ComponentModel.DataAnnotations;
+using SyleVel.LorsaRio.Models.BusinessEntity.Policy;
 using SyleVel.LorsaRio.Models.Enums;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel;
 using SyleVel.LorsaRio.Shared.Client.Core.ComponentModel.DataAnnotations;
@@ -65,6 +67,19 @@ public class ValidationRulesTests
         var model = new DriverDataModel { DriverBirthYear = year };
 
         AssertErrors(model, nameof(model.DriverBirthYear), message, null);
+    }
+
+    [Theory]
+    [InlineData("john.example.com", "Email address provided is invalid. Please check the spelling.")]
+    [InlineData("john.doe@example.com", null)]
+    public void A_driver_email_address_is_checked_by_its_text(string email, string? message)
+    {
+        var driver = new DriverModel { EmailAddress = new EmailAddress { Email = email } };
+        var results = new List<ValidationResult>();
+
+        Validator.TryValidateObject(driver, new ValidationContext(driver), results, true);
+
+        Assert.Equal(message is null ? [] : [message], results.Select(r => r.ErrorMessage));
     }
 
     [Theory]

@@ -230,12 +230,10 @@ public class DriverModel : BindableObject, IFromBusinessEntity<Driver, DriverMod
 	/// <value>
 	/// Contains the email address for the driver with validation applied.
 	/// Used for communication regarding the policy.
-	/// Marked with <see cref="System.ComponentModel.DataAnnotations.EmailAddressAttribute"/> 
+	/// Its email text is checked with <see cref="System.ComponentModel.DataAnnotations.EmailAddressAttribute"/> 
 	/// to enforce proper format validation.
 	/// </value>
-	[System.ComponentModel.DataAnnotations.EmailAddress(
-			ErrorMessageResourceName = nameof(Strings.Validation_DriverModel_EmailAddressValid),
-			ErrorMessageResourceType = typeof(Strings))]
+	[CustomValidation(typeof(DriverModel), nameof(ValidateEmailAddress))]
 	public EmailAddress? EmailAddress
 	{
 		get => _emailAddress;
@@ -251,6 +249,16 @@ public class DriverModel : BindableObject, IFromBusinessEntity<Driver, DriverMod
 	/// Used to track changes for potential indication/reversion.
 	/// </value>
 	public EmailAddress? OriginalEmailAddress { get; set; }
+
+	/// <summary>
+	/// Validates the format of the driver's email text.
+	/// </summary>
+	public static ValidationResult? ValidateEmailAddress(EmailAddress? emailAddress, ValidationContext context) =>
+		new System.ComponentModel.DataAnnotations.EmailAddressAttribute
+		{
+			ErrorMessageResourceName = nameof(Strings.Validation_DriverModel_EmailAddressValid),
+			ErrorMessageResourceType = typeof(Strings)
+		}.GetValidationResult(emailAddress?.Email, context);
 
 	/// <summary>
 	/// Gets or sets the collection of discounts applicable to this driver.

@@ -167,8 +167,8 @@ namespace LorsaRio.Api.Routes
             app.MapPost("/Account/DecryptPassword", async (HttpRequest request) =>
             {
                 var encodedPassword = await new StreamReader(request.Body).ReadToEndAsync();
-                var bytes = new byte[encodedPassword?.Length ?? 0];
-                return Convert.TryFromBase64String(encodedPassword ?? "", bytes, out var length) && length > 0
+                var bytes = new byte[encodedPassword.Length];
+                return Convert.TryFromBase64String(encodedPassword, bytes, out var length) && length > 0
                     ? Results.Text(Encoding.UTF8.GetString(bytes, 0, length))
                     : Results.BadRequest();
             });
